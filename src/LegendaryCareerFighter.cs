@@ -1,0 +1,87 @@
+using UnityEngine;
+using System;
+using UnityEngine.UI;
+
+public class LegendaryCareerFighter :MonoBehaviour 
+{
+
+
+
+	public int StageInt; 
+	public int	ArenaInt;  
+	public int	DefinitionInt;
+	public string Name; 
+	public string	Surname; 
+	public string	Age;
+	public string CountryName;
+	public string SkinName;
+	public string ClothName;
+	public int HairInt;
+	public string HairColorString;
+	public int BeardInt;
+	public string BeardColorString;
+
+	public bool Player1Bool;
+	public bool Player2Bool;
+	
+
+	//General Appearance:
+	[Range(0.975f, 1.0f)]
+	public float Height;
+
+	//Body Types:
+	[Range (0, 100)]
+	public float Fat;
+	[Range (0, 100)]
+	public float Muscle;
+	[Range (0, 100)]
+	public float Slim;
+
+	//Fight Skills:
+
+	[Range (0, 150)]
+	public float Health;
+	[Range (0, 150)]
+	public float Stamina;
+	[Range (0, 150)]
+	public float Power;
+	[Range (0, 150)]
+	public float Speed;
+	[Range (0, 150)]
+	public float Defense;	
+
+
+
+
+
+
+
+
+	// Total Strength
+	 public float TotalStrength;
+
+	/// <summary>
+	/// Defaults to 1, leaving a value unchanged if used as a multiplier.
+	/// </summary>
+	public float StrengthMultiPlicator = 1;
+
+
+
+
+	//General Methods
+
+	public void CreateLegendaryFighter ()
+	{
+	
+
+
+
+
+
+	}
+
+
+
+
+
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class PromoBanner : MonoBehaviour {
+
+    public GameObject Border;
+
+	// Use this for initialization
+	void Start () 
+    {
+       
+        // The border shows once per app session. The flag is set on first display and cleared
+        // again on quit, so the next launch shows it again.
+        int Bool = PlayerPrefs.GetInt("PromoBorder");
+        if (Bool == 0)
+        {
+            Border.SetActive(true);
+            PlayerPrefs.SetInt("PromoBorder", 1);
+        }
+	}
+
+    private void OnApplicationQuit()
+    {
+        PlayerPrefs.SetInt("PromoBorder", 0);
+    }
+
+}
