@@ -21,6 +21,7 @@ public class AndroidID : MonoBehaviour {
 	public GameObject DownloadingGO;
 
 	public bool FullVersionBool;
+	public string ServerAddress = "http://203.0.113.10";
 	public GameObject FullVersionGO;
 
 	public List<GameObject> AllFighters = new List<GameObject>();
@@ -52,7 +53,7 @@ public class AndroidID : MonoBehaviour {
 			form.AddField ("DeviceID", android_id);
 			form.AddField ("GameProgress", PlayerProgress);
 
-			WWW w = new WWW ("http://203.0.113.10/UpdateKB.php", form);
+			WWW w = new WWW (ServerAddress + "/UpdateKB.php", form);
 			StartCoroutine (Update (w));
 			Debug.Log ("UpdateTable");
 		}
@@ -72,7 +73,7 @@ public class AndroidID : MonoBehaviour {
 		form.AddField ("DeviceID", android_id);
 		form.AddField ("GameProgress", PlayerProgress);
 
-		WWW w = new WWW ("http://203.0.113.10/InsertKB.php", form);
+		WWW w = new WWW (ServerAddress + "/InsertKB.php", form);
 		StartCoroutine (Register (w));
 	}
 
@@ -94,7 +95,7 @@ public class AndroidID : MonoBehaviour {
 				WWWForm form2 = new WWWForm ();
 				form2.AddField ("DeviceID", android_id);
 
-				WWW w2 = new WWW ("http://203.0.113.10/DownloadKB.php", form2);
+				WWW w2 = new WWW (ServerAddress + "/DownloadKB.php", form2);
 				StartCoroutine (DownloadFunc (w2));
 				Debug.Log ("Downloading");
 
@@ -181,7 +182,7 @@ public class AndroidID : MonoBehaviour {
 					form.AddField ("DeviceID", android_id);
 					form.AddField ("GameProgress", PlayerProgress);
 
-					WWW w = new WWW ("http://203.0.113.10/UpdateKB.php", form);
+					WWW w = new WWW (ServerAddress + "/UpdateKB.php", form);
 					StartCoroutine (Update (w));
 					Debug.Log ("UpdateTable");
 				}

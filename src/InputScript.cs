@@ -657,6 +657,7 @@ public class InputScript : MonoBehaviour {
 		} else {
 			gameObject.GetComponent<AudioSource> ().clip = HardPainSound2;
 		}
+		PainSoundCounter++;
 		gameObject.GetComponent<AudioSource> ().Play ();
 	}
 

@@ -132,7 +132,7 @@ public class UnityTestAd : MonoBehaviour {
 	
 	IEnumerator GOToTraining() {
 		yield return new WaitForSeconds(1.5f);
-		gameObject.GetComponent<LoadLevel>().LoadLevelFunc("Training");
+		gameObject.GetComponent<LoadMenuScene>().LoadLevelFunc("Training");
 	}
 	
 	/// <summary>

@@ -3,6 +3,8 @@ using System.Collections;
 
 public class UpdateTracking : MonoBehaviour {
 
+	public string ServerAddress = "http://203.0.113.10";
+
 	void Awake () {
 		
 		// Missing keys read as 0, so a fresh install posts all zeros.
@@ -30,7 +32,7 @@ public class UpdateTracking : MonoBehaviour {
         form.AddField("StartLeague",league);
 		form.AddField("StartGambleWE",Gamble);
         form.AddField("StartTrainingWE",Training);
-        WWW w = new WWW ("http://203.0.113.10/BigUploadKB.php", form);
+        WWW w = new WWW (ServerAddress + "/BigUploadKB.php", form);
         StartCoroutine(Update (w));
 	}
 	

@@ -357,6 +357,9 @@ public class WinBoard : MonoBehaviour {
 			
 		}
 		
+		// After a league or play-off fight its round advances.
+		if(PlayerPrefs.GetInt("LastScene") == 15) { PlayerPrefs.SetInt("GameDays", PlayerPrefs.GetInt("GameDays") + 1); PlayerPrefs.SetInt("LeagueGameStarted", 1); }
+		if(PlayerPrefs.GetInt("LastScene") == 16) PlayerPrefs.SetInt("PlayOFFStage", PlayerPrefs.GetInt("PlayOFFStage") + 1);
 		StartCoroutine(ShowWinBoard());
 		
 	}

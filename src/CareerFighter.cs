@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using UnityEngine.UI;
 
-public class LegendaryCareerFighter :MonoBehaviour 
+public class CareerFighter :MonoBehaviour 
 {
 
 
@@ -20,6 +20,7 @@ public class LegendaryCareerFighter :MonoBehaviour
 	public string HairColorString;
 	public int BeardInt;
 	public string BeardColorString;
+	public int MeshInt;
 
 	public bool Player1Bool;
 	public bool Player2Bool;
@@ -78,6 +79,31 @@ public class LegendaryCareerFighter :MonoBehaviour
 
 
 
+	}
+
+	/// <summary>
+	/// Stores this fighter for the next fight under the "Player1" keys, or the "Player2" keys for
+	/// the opponent, who also sets the career stage and arena of that fight.
+	/// </summary>
+	public void StartCareerFight (bool player1, bool player2)
+	{
+		Player1Bool = player1;
+		Player2Bool = player2;
+		string Key = player1 ? "Player1" : "Player2";
+		PlayerPrefs.SetString (Key + "Name", Name);
+		PlayerPrefs.SetString (Key + "Surname", Surname);
+		PlayerPrefs.SetString (Key + "Age", Age);
+		PlayerPrefs.SetString (Key + "CountryName", CountryName);
+		PlayerPrefs.SetFloat (Key + "Health", Health);
+		PlayerPrefs.SetFloat (Key + "Stamina", Stamina);
+		PlayerPrefs.SetFloat (Key + "Power", Power);
+		PlayerPrefs.SetFloat (Key + "Speed", Speed);
+		PlayerPrefs.SetFloat (Key + "Defense", Defense);
+		if (player2)
+		{
+			PlayerPrefs.SetInt ("CareerStageFighter", StageInt);
+			PlayerPrefs.SetInt ("Arena", ArenaInt);
+		}
 	}
 
 

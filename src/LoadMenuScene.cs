@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class LoadMenuScene : MonoBehaviour {
+
+	public void LoadLevelFunc (string LevelName)
+	{
+		Application.LoadLevel (LevelName);
+	}
+}
