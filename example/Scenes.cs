@@ -23,11 +23,15 @@ public static class Scenes
 	};
 
 	static string server;
+	/// <summary>The screen the cameras draw on.</summary>
+	public static int ScreenWidth, ScreenHeight;
 
 	/// <summary>Registers the placeholders, the fighters' prefabs and the scenes.</summary>
 	public static void Register(string serverAddress)
 	{
 		server = serverAddress;
+		ScreenWidth = 1280;
+		ScreenHeight = 720;
 		for (int i = 0; i <= 6; i++) Resources.Add("Ring/Ring" + i, new Texture("Ring" + i));
 		foreach (string[] f in Fighters)
 		{
@@ -47,6 +51,15 @@ public static class Scenes
 		if (parent) o.transform.SetParent(parent.transform);
 		if (tag != null) o.tag = tag;
 		o.SetActive(active);
+		return o;
+	}
+
+	static GameObject MainCamera()
+	{
+		GameObject o = Make("Main Camera", tag: "MainCamera");
+		Camera camera = o.AddComponent<Camera>();
+		camera.pixelWidth = ScreenWidth;
+		camera.pixelHeight = ScreenHeight;
 		return o;
 	}
 
@@ -93,8 +106,7 @@ public static class Scenes
 
 	static void Menu()
 	{
-		GameObject camera = Make("Main Camera", tag: "MainCamera");
-		camera.AddComponent<Camera>();
+		GameObject camera = MainCamera();
 		GameObject logo = Make("Logo");
 		camera.AddComponent<ReScaleGO>().RescaleGOS = new[] { logo };
 
@@ -179,11 +191,12 @@ public static class Scenes
 		var bg = Make("BG").AddComponent<MeshRenderer>();
 
 		LeagueScript league = leagueGO.AddComponent<LeagueScript>();
-		league.PlayerNames = Row(view, "Name");
-		league.Wins = Row(view, "Wins");
-		league.Looses = Row(view, "Looses");
-		league.KOs = Row(view, "KOs");
-		league.Points = Row(view, "Points");
+		GameObject[] rows = Enumerable.Range(0, 16).Select(i => Make("Row" + i, view)).ToArray();
+		league.PlayerNames = Column(rows, "Name");
+		league.Wins = Column(rows, "Wins");
+		league.Looses = Column(rows, "Looses");
+		league.KOs = Column(rows, "KOs");
+		league.Points = Column(rows, "Points");
 		league.ReservePlayer = Make("ReservePlayer");
 		league.YourFighter = yours;
 		league.LeagueStageText = Label("LeagueStage", view);
@@ -243,7 +256,12 @@ public static class Scenes
 		playOffs.TotalStrengthTournament = Enumerable.Repeat(0f, 16).ToList();
 	}
 
-	static Text[] Row(GameObject parent, string name, int count = 16)
+	static Text[] Column(GameObject[] rows, string name)
+	{
+		return rows.Select((row, i) => Label(name + i, row)).ToArray();
+	}
+
+	static Text[] Row(GameObject parent, string name, int count)
 	{
 		return Enumerable.Range(0, count).Select(i => Label(name + i, parent)).ToArray();
 	}
@@ -260,9 +278,8 @@ public static class Scenes
 		GameObject logic = Make("GameLogic");
 		GameObject mid = Make("MidPosition");
 		mid.AddComponent<MidPosition>().PlayersInTheRing = 2;
-		GameObject camera = Make("Main Camera", tag: "MainCamera");
+		GameObject camera = MainCamera();
 		camera.transform.position = new Vector3(3, 1.6f, 0);
-		camera.AddComponent<Camera>();
 		camera.AddComponent<CameraScript>();
 		GameObject ui = Make("UI");
 		GameObject sounds = Make("Sounds");
@@ -328,7 +345,7 @@ public static class Scenes
 		replay.ParticlePapersGO = Make("ParticlePapers", active: false);
 		replay.WinCamera1 = Make("WinCamera", active: false);
 
-		GameObject board = WinBoardObject(p1, p2, logic);
+		GameObject board = WinBoardObject(p1, p2, logic, rounds);
 		WinScript decide = logic.AddComponent<WinScript>();
 		decide.Player1 = p1;
 		decide.Player2 = p2;
@@ -364,7 +381,9 @@ public static class Scenes
 		RingPos ring = ringEdge.AddComponent<RingPos>();
 		ring.PlayerMovementGo = logic;
 		ring.Player2 = p2;
-		Make("Light").AddComponent<LightScript>();
+		GameObject spot = Make("Light");
+		spot.transform.position = new Vector3(0, 4, 0);
+		spot.AddComponent<LightScript>();
 
 		GameObject impact = Make("Impact");
 		ImpactScript punchBag = impact.AddComponent<ImpactScript>();
@@ -530,7 +549,7 @@ public static class Scenes
 		return ko;
 	}
 
-	static GameObject WinBoardObject(GameObject p1, GameObject p2, GameObject logic)
+	static GameObject WinBoardObject(GameObject p1, GameObject p2, GameObject logic, RoundPoints rounds)
 	{
 		GameObject o = Make("WinBoard", active: false);
 		o.AddComponent<AudioSource>();
@@ -551,6 +570,8 @@ public static class Scenes
 		}
 		board.NamePlayer1.text = PlayerPrefs.GetString("Player1Name") + " " + PlayerPrefs.GetString("Player1Surname");
 		board.NamePlayer2.text = PlayerPrefs.GetString("Player2Name") + " " + PlayerPrefs.GetString("Player2Surname");
+		rounds.Player1Name.text = board.NamePlayer1.text;
+		rounds.Player2Name.text = board.NamePlayer2.text;
 		return o;
 	}
 

@@ -106,10 +106,17 @@ public static class Shell
 		Print(o.transform, "  ");
 	}
 
+	/// <summary>A text a line; a table row (an object named Row...) on one line.</summary>
 	static void Print(Transform t, string indent)
 	{
+		Text[] texts = Enumerable.Range(0, t.childCount).Select(i => t.GetChild(i)).Select(c => c.childCount == 0 ? c.GetComponent<Text>() : null).ToArray();
+		if (t.name.StartsWith("Row") && texts.All(x => x != null && x.gameObject.activeInHierarchy))
+		{
+			Console.WriteLine(indent + t.name + ": " + string.Join(" | ", texts.Select(x => x.text)));
+			return;
+		}
 		Text text = t.GetComponent<Text>();
-		if (text != null && text.text != "") Console.WriteLine(indent + t.name + ": " + text.text + (t.gameObject.activeInHierarchy ? "" : " (hidden)"));
+		if (text != null && !string.IsNullOrWhiteSpace(text.text)) Console.WriteLine(indent + t.name + ": " + text.text + (t.gameObject.activeInHierarchy ? "" : " (hidden)"));
 		for (int i = 0; i < t.childCount; i++) Print(t.GetChild(i), indent);
 	}
 }
