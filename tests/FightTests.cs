@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -157,6 +158,10 @@ public class FightTests
 		Assert.True(Find("Player2KOBar").activeSelf);
 		Engine.Run(Health2.KoBarTime);
 		Assert.False(Find("Player2KOBar").activeSelf);
+
+		// Landed specials take turns with the two pain sounds.
+		Strike("5", 0.9f);
+		Assert.Equal(new[] { "HardPain1", "HardPain2" }, Get<AudioSource>("Player1").Played.Select(c => c.name).Where(n => n.StartsWith("HardPain")));
 		NoErrors();
 	}
 

@@ -21,7 +21,7 @@ namespace UnityEngine
 
 		/// <summary>Seconds of host time a frame takes, before Time.timeScale.</summary>
 		public static float FrameStep = 1f / 60f;
-		public static int Frame { get; private set; }
+		static int Frame;
 		internal static double ScaledTime;
 		public static string SceneName { get; private set; } = "";
 
@@ -31,7 +31,7 @@ namespace UnityEngine
 		/// <summary>Exceptions the scripts threw; Unity logs them and carries on, and so does this.</summary>
 		public static readonly List<string> Errors = new List<string>();
 
-		public static IEnumerable<GameObject> Objects { get { return objects.ToArray(); } }
+		internal static IEnumerable<GameObject> Objects { get { return objects.ToArray(); } }
 
 		public static void AddScene(string name, Action build) { scenes[name] = build; }
 
@@ -273,7 +273,6 @@ namespace UnityEngine
 			{
 				case WaitForSeconds _: return ScaledTime >= co.resumeAt - 1e-6;
 				case WWW www: return www.isDone;
-				case Coroutine other: return other.done;
 				default: return true;
 			}
 		}

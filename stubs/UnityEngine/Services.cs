@@ -10,7 +10,6 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1f;
 		public static float deltaTime { get { return Engine.FrameStep * timeScale; } }
-		public static float time { get { return (float)Engine.ScaledTime; } }
 	}
 
 	/// <summary>A missing key, or a key of another type, reads 0, 0f or "".</summary>
