@@ -33,10 +33,10 @@ public static class Scenes
 		ScreenWidth = 1280;
 		ScreenHeight = 720;
 		for (int i = 0; i <= 6; i++) Resources.Add("Ring/Ring" + i, new Texture("Ring" + i));
-		foreach (string[] f in Fighters)
+		for (int i = 0; i < Fighters.Length; i++)
 		{
-			Resources.Add("Flags/" + f[2], new Sprite(f[2]));
-			Resources.Add("Fighters/Legendary/" + f[1], Fighter(f, Fighters.ToList().IndexOf(f), null));
+			Resources.Add("Flags/" + Fighters[i][2], new Sprite(Fighters[i][2]));
+			Resources.Add("Fighters/Legendary/" + Fighters[i][1], Fighter(Fighters[i], i, null));
 		}
 		Resources.Add("Fighters/Legendary/YourFighter", YourFighter(null));
 		Engine.AddScene("Menu", Menu);
