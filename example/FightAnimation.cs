@@ -49,6 +49,7 @@ public class FightAnimation
 	{
 		public GameObject Me, Other;
 		public Animator Anim;
+		public Collider Ring, OtherBody;
 		public int Code;
 		public float ClipTime, DodgeTime, StepBackTime;
 		public bool Armed, Touched, AtEdge, InClinch;
@@ -63,9 +64,15 @@ public class FightAnimation
 	{
 		sides = new[]
 		{
-			new Side { Me = player1, Other = player2, Anim = player1.GetComponent<Animator>() },
-			new Side { Me = player2, Other = player1, Anim = player2.GetComponent<Animator>() },
+			new Side { Me = player1, Other = player2 },
+			new Side { Me = player2, Other = player1 },
 		};
+		foreach (Side side in sides)
+		{
+			side.Anim = side.Me.GetComponent<Animator>();
+			side.Ring = Engine.Find(side.Me.name + "Ring").GetComponent<Collider>();
+			side.OtherBody = Engine.Find(side.Other.name + "Body").GetComponent<Collider>();
+		}
 		movement = gameLogic.GetComponent<PlayerMovement>();
 		this.ringEdge = ringEdge;
 	}
@@ -164,13 +171,12 @@ public class FightAnimation
 
 	void Contacts(Side side)
 	{
-		Collider ring = Engine.Find(side.Me.name + "Ring").GetComponent<Collider>();
 		bool atEdge = side.Me.transform.position.magnitude >= RingRadius;
-		if (atEdge) ringEdge.SendMessage(side.AtEdge ? "OnTriggerStay" : "OnTriggerEnter", ring);
+		if (atEdge) ringEdge.SendMessage(side.AtEdge ? "OnTriggerStay" : "OnTriggerEnter", side.Ring);
 		side.AtEdge = atEdge;
 
 		bool inClinch = Vector3.Distance(side.Me.transform.position, side.Other.transform.position) < ClinchDistance;
-		if (inClinch && !side.InClinch) side.Me.SendMessage("OnTriggerEnter", Engine.Find(side.Other.name + "Body").GetComponent<Collider>());
+		if (inClinch && !side.InClinch) side.Me.SendMessage("OnTriggerEnter", side.OtherBody);
 		side.InClinch = inClinch;
 	}
 }
