@@ -1,8 +1,9 @@
 // The engine's part of the fight that Unity's animation clips and physics would play: when a
 // fighter's Attack parameter becomes a move's code, its clip runs with the clip's events on the
-// fighter; within reach the armed hand or leg touches the opponent's head or body collider. It
-// also ends the dodges and the big step back, plays the steps while player 1 walks, and sends the
-// ring edge's and the fighters' own contacts.
+// fighter; within reach the armed hand or leg touches the opponent's head or body collider; a clip
+// that no other follows passes the attack layer through NoAttack. It also ends the dodges and the
+// big step back, plays the steps while player 1 walks, and sends the ring edge's and the fighters'
+// own contacts.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -81,7 +82,10 @@ public class FightAnimation
 	{
 		foreach (Side side in sides)
 		{
+			bool playing = side.Code != 0;
 			Clip(side);
+			// A clip that ends with no new one after it passes layer 3 through NoAttack for a frame.
+			side.Anim.SetState(3, playing && side.Code == 0 && side.Anim.GetInteger("Attack") == 0 ? "NoAttack" : "None");
 			Dodge(side);
 			Contacts(side);
 		}

@@ -440,7 +440,7 @@ public static class Scenes
 		input.EnemyBlockChance = player1 ? 30 : 0;
 		input.EnemyBlockChanceBody = player1 ? 30 : 0;
 		input.BlockOffChance = 30;
-		input.DodgeChance = player1 ? 15 : 0;
+		input.DodgeChance = 15;
 		input.DamagePercentage = 100;
 		input.DamagePercentageKicks = 100;
 		input.AddRageDamageValue = 1;

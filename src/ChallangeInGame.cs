@@ -19,6 +19,8 @@ public class ChallangeInGame : MonoBehaviour {
 		Enemy.DamagePercentage += DamageStep;
 		Enemy.DamagePercentageKicks += DamageStep;
 		Enemy.RecalcDamage ();
+		// The AI's aggression triggers set DamagePercentage from StartDamagePercentage.
+		Player2.GetComponent<AI>().StartDamagePercentage += DamageStep;
 		Debug.Log ("Challange Stage " + ChallangeStageInt.ToString ());
 	}
 }

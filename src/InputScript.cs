@@ -2971,6 +2971,7 @@ public class InputScript : MonoBehaviour {
 		}
 		// Unblocked body hit.
 		if (BodyBool == true && BodyPunchBool == true && !OtherPlayer.GetComponent<InputScript>().BlockDownBool) {
+				OnceBool = false;
 
 				HitStrike++;
 			RoundHits++;

@@ -17,7 +17,7 @@ public class PlayerMovement : MonoBehaviour {
 	/// <summary>
 	/// The distance the end of the big step brings player 1 back to.
 	/// </summary>
-	public float Reach = 1.2f;
+	public float Reach = 0.85f;
 
 	public float MovementTimer;
 	public bool Player1MovementBool;

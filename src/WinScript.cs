@@ -33,6 +33,13 @@ public class WinScript : MonoBehaviour {
 				FightDecidedBool = true;
 				Player1KOs = false;
 				GetComponent<ReplayScript>().FirsCamStart(false);
+				// As KOText.ResetAndKO on player 1's knockout: no rage, and neither can dodge or counter
+				// the replays.
+				Player1.GetComponent<RandomRage>().Reset();
+				Player2.GetComponent<RandomRage>().Reset();
+				Player1.GetComponent<InputScript>().DodgeChance = 0;
+				Player2.GetComponent<InputScript>().DodgeChance = 0;
+				Player2.GetComponent<AI>().CounterAttackChance = 0;
 			}
 		}
 

@@ -55,6 +55,7 @@ public class FightEndTests : IDisposable
 	{
 		Fight(1);
 		KnockOutPlayer2();
+		float lifeAtKnockout = Get<HealthScript>("Player1").life;
 		bool replay = false, slowed = false, celebration = false;
 		RunUntil(() => Shown("WinBoard"), () =>
 		{
@@ -76,7 +77,14 @@ public class FightEndTests : IDisposable
 		Assert.Equal((100f * p1.TotalPunches / p1.TotalPunchesStarted).ToString("0.") + " %", Text("PunchPercentagePlayer1"));
 		Assert.Equal((100 + 2 * (p1.TotalPunches + p1.TotalKicks + p2.TotalBlocks) + life / 2).ToString("0."), Text("TotalPointsText"));
 		Assert.Equal(100 + 2 * (p1.TotalPunches + p1.TotalKicks) + life * 5, PlayerPrefs.GetFloat("PlayerPoints"), 0.01);
+		// The replayed blows are neither dodged nor countered.
+		Assert.Equal((0f, 0f, 0f), (p1.DodgeChance, p2.DodgeChance, Get<AI>("Player2").CounterAttackChance));
+		Assert.Equal(lifeAtKnockout, life);
 		NoErrors();
+
+		// The replay's slow motion ends with the fight.
+		Do("click WinBoard LoadLevelFunc Menu", "pref LastScene 1", "scene Fight", "wait 0.1");
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Theory]
@@ -132,8 +140,14 @@ public class FightEndTests : IDisposable
 
 		Assert.Equal(100, Get<HealthScript>("Player2").life);
 		Assert.Equal(p2.StartAttackDamageList.Select(d => d * 110 / 100), p2.AttackDamageList);
-		Assert.True(Get<AI>("Player2").enabled);
+		AI ai = Get<AI>("Player2");
+		Assert.True(ai.enabled && Get<RandomRage>("Player1").enabled && Get<RandomRage>("Player2").enabled);
 		Assert.Equal(1, Time.timeScale);
+		// The new opponent blocks, dodges and counters again, and the aggression triggers keep the step.
+		InputScript p1 = Get<InputScript>("Player1");
+		Assert.Equal((30f, 30f, 15f, ai.StartCounterAttackChance), (p1.EnemyBlockChance, p1.EnemyBlockChanceBody, p1.DodgeChance, ai.CounterAttackChance));
+		ai.DefensivTrigger();
+		Assert.Equal(110, p2.DamagePercentage);
 		Engine.Run(1);
 		Assert.False(Shown("WinBoard"));
 

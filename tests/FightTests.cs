@@ -61,6 +61,9 @@ public class FightTests
 		Assert.Equal(1, In1.TotalKicks);
 		Assert.Equal(1, In1.TotalKicksStarted);
 		Assert.Equal(2, In1.TotalPunches);
+		// A hard kick to the body after earlier hits counts as a kick too.
+		Strike("2", 0.9f);
+		Assert.Equal((2, 2), (In1.TotalKicks, In1.TotalPunches));
 		NoErrors();
 	}
 
@@ -73,6 +76,19 @@ public class FightTests
 		Engine.Run(0.5f);
 		Assert.True(Health1.life < 100);
 		Assert.Equal(1, In2.TotalKicksStarted + In2.TotalPunchesStarted);
+		NoErrors();
+	}
+
+	[Fact]
+	public void AIAttacksAgainAfterAStepBackQueuedBehindPunches()
+	{
+		Fight(ai: true);
+		Do("key e d", "key left");
+		Engine.Run(3);
+		Assert.False(In1.NextAttackBool);
+		int started = In2.TotalKicksStarted + In2.TotalPunchesStarted;
+		Engine.Run(5);
+		Assert.True(In2.TotalKicksStarted + In2.TotalPunchesStarted > started);
 		NoErrors();
 	}
 
@@ -258,6 +274,8 @@ public class FightTests
 		Assert.False(Anim1.GetBool("BigStepBackward"));
 		Assert.False(Movement.EndStepBackwardPalyer1);
 		Assert.InRange(Movement.distanceToPlayers, Movement.Reach - 0.1f, Movement.Reach);
+		// Close enough for the bodies to touch.
+		Assert.True(Movement.distanceToPlayers < FightAnimation.ClinchDistance);
 		NoErrors();
 	}
 
