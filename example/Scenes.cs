@@ -186,7 +186,6 @@ public static class Scenes
 		GameObject bracket = Make("PlayOffsBracket", active: false);
 		GameObject fighters = Make("LeagueFighters");
 		List<GameObject> available = Fighters.Select((f, i) => Fighter(f, i, fighters)).ToList();
-		GameObject yours = YourFighter(fighters);
 		GameObject player1GO = Make("Player1GO");
 		var bg = Make("BG").AddComponent<MeshRenderer>();
 
@@ -198,7 +197,7 @@ public static class Scenes
 		league.KOs = Column(rows, "KOs");
 		league.Points = Column(rows, "Points");
 		league.ReservePlayer = Make("ReservePlayer");
-		league.YourFighter = yours;
+		league.YourFighter = (GameObject)Resources.Load("Fighters/Legendary/YourFighter");
 		league.LeagueStageText = Label("LeagueStage", view);
 		league.EndOfLeagueWinBorderGO = Make("EndOfLeagueWin", active: false);
 		league.EndOfLeagueLooseBorderGO = Make("EndOfLeagueLoose", active: false);
@@ -568,7 +567,10 @@ public static class Scenes
 		{
 			typeof(WinBoard).GetField(field).SetValue(board, Label(field, o));
 		}
-		board.NamePlayer1.text = PlayerPrefs.GetString("Player1Name") + " " + PlayerPrefs.GetString("Player1Surname");
+		// The own fighter (LeaguePlayer 1000) fights the league and play-offs under his own name.
+		bool own = PlayerPrefs.GetInt("LeaguePlayer") == 1000 && (PlayerPrefs.GetInt("LastScene") == 15 || PlayerPrefs.GetInt("LastScene") == 16);
+		board.NamePlayer1.text = own ? PlayerPrefs.GetString("PlayerName") + " " + PlayerPrefs.GetString("PlayerSurName")
+			: PlayerPrefs.GetString("Player1Name") + " " + PlayerPrefs.GetString("Player1Surname");
 		board.NamePlayer2.text = PlayerPrefs.GetString("Player2Name") + " " + PlayerPrefs.GetString("Player2Surname");
 		rounds.Player1Name.text = board.NamePlayer1.text;
 		rounds.Player2Name.text = board.NamePlayer2.text;

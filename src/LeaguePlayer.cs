@@ -52,6 +52,7 @@ public class LeaguePlayer : MonoBehaviour {
 
 		if(SwipeInt == 1000)
 		{
+			SwipeInt = AvaibleCharacters.Count;
 			MyCharacterFunc();
 		}
 		else

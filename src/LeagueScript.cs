@@ -260,6 +260,8 @@ public class LeagueScript : MonoBehaviour
 			{
 				EndOfLeagueWinBorderGO.SetActive (true);
 			}
+			// Paid once: the league's last round is not simulated or paid again.
+			PlayerPrefs.SetInt ("LeagueGameStarted", 0);
 
 		}
 

@@ -143,7 +143,7 @@ public class WinBoard : MonoBehaviour {
 				
 				string ENEMY = PlayerPrefs.GetString("LeagueEnemy");
 				
-				GameObject Player = Resources.Load("Fighters/Legendary/YourFighter", typeof(GameObject)) as GameObject;
+				GameObject Player = Resources.Load("Fighters/Legendary/" + (PlayerPrefs.GetInt("LeaguePlayer") == 1000 ? "YourFighter" : PlayerPrefs.GetString("Player1Surname")), typeof(GameObject)) as GameObject;
 				// LeagueEnemy must name a prefab under Resources/Fighters/Legendary. Otherwise
 				// Enemy is null and the next line throws.
 				GameObject Enemy = Resources.Load("Fighters/Legendary/" + ENEMY, typeof(GameObject)) as GameObject;
@@ -225,7 +225,7 @@ public class WinBoard : MonoBehaviour {
 				
 				Debug.Log("ENEMY STRING : " + ENEMY);
 				
-				GameObject Player = Resources.Load("Fighters/Legendary/YourFighter", typeof(GameObject)) as GameObject;
+				GameObject Player = Resources.Load("Fighters/Legendary/" + (PlayerPrefs.GetInt("LeaguePlayer") == 1000 ? "YourFighter" : PlayerPrefs.GetString("Player1Surname")), typeof(GameObject)) as GameObject;
 				Debug.Log("LeagueFighter : " + Player.GetComponent<CareerFighter>().Surname);
 				GameObject Enemy = Resources.Load("Fighters/Legendary/" + ENEMY, typeof(GameObject)) as GameObject;
 				

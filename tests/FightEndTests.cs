@@ -92,7 +92,7 @@ public class FightEndTests : IDisposable
 	[InlineData(10, "CareerStage 5,CareerStageFighter 5,CareerGames 9,Training 4", "CareerStage 6,WinCareer 1,CareerGames 10,SkillPoints 1,Training 14")]
 	// The career stage advances only against the stage's own fighter; any other win is training.
 	[InlineData(10, "CareerStage 5,CareerStageFighter 7,Training 4", "CareerStage 5,WinCareer 0,CareerGames 1,Training 6")]
-	[InlineData(15, "LeagueEnemy Rao,GameDays 3", "LeagueFighterWins 1,LeagueFighterKOs 1,LeagueFighterPoints 3,LeagueRaoLooses 1,GameDays 4,LeagueGameStarted 1")]
+	[InlineData(15, "LeaguePlayer 1000,LeagueEnemy Rao,GameDays 3", "LeagueFighterWins 1,LeagueFighterKOs 1,LeagueFighterPoints 3,LeagueRaoLooses 1,GameDays 4,LeagueGameStarted 1")]
 	[InlineData(16, "PlayOFFStage 1", "WinPlayOFFS 1,PlayOFFStage 2")]
 	public void WinBoardStoresTheModesProgress(int lastScene, string prefs, string expected)
 	{

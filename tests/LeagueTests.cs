@@ -95,7 +95,7 @@ public class LeagueTests
 		Assert.Equal("400", Text("FighterStrength"));
 		Assert.Equal("Austria", Text("FighterCountry"));
 		Assert.Equal("Age: 22", Text("FighterAge"));
-		CareerFighter yours = Get<CareerFighter>("YourFighter");
+		CareerFighter yours = Resources.Load<GameObject>("Fighters/Legendary/YourFighter").GetComponent<CareerFighter>();
 		Assert.Equal(("Power", 80f), (yours.Surname, yours.Speed));
 
 		Do("click League SwipeRight", "click League SwipeLeft");
@@ -103,6 +103,10 @@ public class LeagueTests
 		Assert.Equal(1000, PlayerPrefs.GetInt("PLAYOFFSPLAYER"));
 		Reload();
 		Assert.Equal("Max Power", Text("PairingPlayer1"));
+		Do("click League SwipeLeft");
+		Assert.Equal("Arjun Rao", Text("FighterName"));
+		Do("click League SwipeRight", "click League StartFight");
+		Assert.Equal("Max Power", Text("ScorePlayer1Name"));
 		NoErrors();
 	}
 
@@ -170,6 +174,11 @@ public class LeagueTests
 		Assert.Equal(completed, Find("EndOfLeagueWin").activeSelf);
 		Assert.Equal(!completed, Find("EndOfLeagueLoose").activeSelf);
 		Assert.Equal(completed, Get<PlayOffs>("League").enabled);
+
+		// Paid once: a later visit neither pays again nor simulates another round.
+		int wins = Column("Wins");
+		Reload();
+		Assert.Equal((7 + gold, wins), (PlayerPrefs.GetInt("Gold"), Column("Wins")));
 		NoErrors();
 	}
 
@@ -178,8 +187,8 @@ public class LeagueTests
 	[Fact]
 	public void WonLeagueFightCountsAndTheNextRoundIsSimulated()
 	{
-		// The own fighter: WinBoard credits the "YourFighter" prefab's surname, "Fighter".
-		Open("League", ("Champion", 1), ("LeaguePlayer", 1000), ("PlayerName", "Your"), ("PlayerSurName", "Fighter"));
+		// A listed fighter, the usual choice.
+		Open("League", ("LeaguePlayer", 3));
 		Do("click League StartNewLeague", "click League LeagueStartedFirstTime", "click League StartFight");
 		string enemy = PlayerPrefs.GetString("LeagueEnemy");
 		Get<AI>("Player2").enabled = false;
@@ -188,13 +197,13 @@ public class LeagueTests
 		for (int i = 0; i < 60 * 60 && !Find("WinBoard").activeSelf; i++) Engine.Step();
 		Engine.Step();
 		Assert.Equal("WINNER", Text("VictoryLoose"));
-		Assert.Equal((1, 1, 3), (Record("Fighter", "Wins"), Record("Fighter", "KOs"), Record("Fighter", "Points")));
+		Assert.Equal((1, 1, 3), (Record("Mori", "Wins"), Record("Mori", "KOs"), Record("Mori", "Points")));
 		Assert.Equal(1, Record(enemy, "Looses"));
 		Assert.Equal((1, 1), (PlayerPrefs.GetInt("GameDays"), PlayerPrefs.GetInt("LeagueGameStarted")));
 
 		Reload();
 		Assert.Equal("League Rounds: 1", Text("LeagueStage"));
-		int row = Array.IndexOf(Texts("Name", 16), "Your Fighter");
+		int row = Array.IndexOf(Texts("Name", 16), "Kenji Mori");
 		Assert.Equal(("1", "3"), (Text("Wins" + row), Text("Points" + row)));
 		Assert.Equal((15, 15), (Column("Wins"), Column("Looses")));
 		NoErrors();
