@@ -5,12 +5,13 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 public static class Shell
 {
-	public const string Help = "scene NAME | key K... | hold K | release K | click OBJECT METHOD [ARG...] | wait SECONDS | pref KEY VALUE | show OBJECT | quit";
+	public const string Help = "scene NAME | key K... | hold K | release K | click OBJECT METHOD [ARG...] | wait SECONDS | pref KEY VALUE | ad RESULT | ad none ZONE | ad ready ZONE | show OBJECT | quit";
 
 	/// <summary>Runs one command; false once the game quits.</summary>
 	public static bool Execute(string line)
@@ -46,9 +47,19 @@ public static class Shell
 				Engine.Run(seconds);
 				return true;
 			case "pref" when args.Length == 2:
-				if (int.TryParse(args[1], out int i)) PlayerPrefs.SetInt(args[0], i);
+				if (args[1].Length >= 2 && args[1].StartsWith("\"") && args[1].EndsWith("\"")) PlayerPrefs.SetString(args[0], args[1].Trim('"'));
+				else if (int.TryParse(args[1], out int i)) PlayerPrefs.SetInt(args[0], i);
 				else if (float.TryParse(args[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) PlayerPrefs.SetFloat(args[0], f);
 				else PlayerPrefs.SetString(args[0], args[1]);
+				return true;
+			case "ad" when args.Length == 1 && Enum.TryParse(args[0], true, out ShowResult result):
+				Advertisement.Result = result;
+				return true;
+			case "ad" when args.Length == 2 && args[0] == "none":
+				Advertisement.NoAdIn.Add(args[1]);
+				return true;
+			case "ad" when args.Length == 2 && args[0] == "ready":
+				Advertisement.NoAdIn.Remove(args[1]);
 				return true;
 			case "show" when args.Length == 1:
 				Show(args[0]);
@@ -68,8 +79,8 @@ public static class Shell
 	}
 
 	/// <summary>
-	/// A button's or slider's message to the object. A method with several arguments (no button
-	/// sends those) is called directly.
+	/// A button's or slider's message to the object; a disabled button sends nothing. A method with
+	/// several arguments (no button sends those) is called directly.
 	/// </summary>
 	static void Click(string objectName, string method, string[] values)
 	{
@@ -77,6 +88,12 @@ public static class Shell
 		if (!o)
 		{
 			Console.WriteLine("No object " + objectName);
+			return;
+		}
+		Button button = o.GetComponent<Button>();
+		if (button != null && !button.enabled)
+		{
+			Console.WriteLine("The button " + objectName + " is disabled");
 			return;
 		}
 		if (values.Length <= 1)
@@ -88,7 +105,14 @@ public static class Shell
 		{
 			MethodInfo m = script.GetType().GetMethod(method);
 			if (m == null || m.GetParameters().Length != values.Length) continue;
-			m.Invoke(script, m.GetParameters().Select((p, i) => Convert.ChangeType(values[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray());
+			try
+			{
+				m.Invoke(script, m.GetParameters().Select((p, i) => Convert.ChangeType(values[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray());
+			}
+			catch (TargetInvocationException e)
+			{
+				Engine.Report(e.InnerException);
+			}
 			return;
 		}
 		Console.WriteLine("No " + method + " with " + values.Length + " arguments on " + objectName);

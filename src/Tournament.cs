@@ -20,5 +20,6 @@ public class Tournament : MonoBehaviour {
 			TournamentFighters[i] = TournamentFighters[j];
 			TournamentFighters[j] = Fighter;
 		}
+		Debug.Log (name + ": " + string.Join (", ", TournamentFighters.ConvertAll (Fighter => Fighter.name)));
 	}
 }

@@ -185,6 +185,10 @@ public class FightEndTests : IDisposable
 		WinningByPoints totals = Get<WinningByPoints>("GameLogic");
 		Assert.Equal((17, 18), (totals.Player1Points, totals.Player2Points));
 		NoErrors();
+
+		// A fourth round has no text: the error is reported and the commands go on.
+		Do("click GameLogic CalcRoundText true 0 1", "click GameLogic CalcRoundText true 0 1");
+		Assert.StartsWith("IndexOutOfRangeException", Assert.Single(Engine.Errors));
 	}
 
 	[Theory]

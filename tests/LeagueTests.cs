@@ -85,7 +85,8 @@ public class LeagueTests
 	[Fact]
 	public void ForAChampionTheListRunsOnToTheOwnFighter()
 	{
-		Prefs(("Champion", 1), ("LeaguePlayer", 15), ("PlayerName", "Max"), ("PlayerSurName", "Power"), ("CountryName", "Austria"), ("PlayerAge", "22"));
+		Prefs(("Champion", 1), ("LeaguePlayer", 15), ("PlayerName", "Max"), ("PlayerSurName", "Power"), ("CountryName", "Austria"));
+		Do("pref PlayerAge \"22\"");
 		foreach (string stat in new[] { "Health", "Power", "Defense", "Stamina", "Speed" }) PlayerPrefs.SetFloat("Player" + stat, 80);
 		Reload();
 		Assert.Equal("Arjun Rao", Text("FighterName"));

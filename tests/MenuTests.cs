@@ -111,8 +111,7 @@ public class MenuTests
 		Assert.Equal(25, PlayerPrefs.GetInt("Gold"));
 		Assert.Equal("25", Text("GlobalGold"));
 
-		Advertisement.Result = ShowResult.Skipped;
-		Do("click Ads ShowRewardVideoADSGold");
+		Do("ad skipped", "click Ads ShowRewardVideoADSGold");
 		Assert.Equal(25, PlayerPrefs.GetInt("Gold"));
 		NoErrors();
 	}
@@ -121,8 +120,7 @@ public class MenuTests
 	public void UnityVideoFallsBackToTheFullScreenVideo()
 	{
 		Load("Menu");
-		Advertisement.NoAdIn.Add("rewardedVideoZone");
-		Do("click Ads ShowUnityVideo");
+		Do("ad none rewardedVideoZone", "click Ads ShowUnityVideo");
 		Assert.Equal(new[] { Advertisement.DefaultZone }, Advertisement.Shown);
 		NoErrors();
 	}
@@ -189,6 +187,9 @@ public class MenuTests
 	{
 		Load("Menu");
 		Find("ProVersion").SetActive(true); // as the paid build would; FullVersionBool stays false
+		// Its start button does nothing until the intro has shown it.
+		Do("click ProVersion StartFullversion");
+		Assert.True(Find("ProVersion").activeSelf);
 		string[] items = { "Boost", "Perks", "Gold", "AddFree", "InfoText", "LetsStart" };
 		float[] times = { 0.5f, 1, 1.5f, 2, 2.5f, 4 };
 		float now = 0;

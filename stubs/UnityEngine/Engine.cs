@@ -225,7 +225,8 @@ namespace UnityEngine
 			}
 		}
 
-		static void Report(Exception e)
+		/// <summary>Prints and collects an exception a script threw, the host's calls' too.</summary>
+		public static void Report(Exception e)
 		{
 			string where = e.StackTrace?.Split('\n').FirstOrDefault()?.Trim() ?? "";
 			string line = e.GetType().Name + ": " + e.Message + " " + where;
