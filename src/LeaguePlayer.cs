@@ -147,11 +147,13 @@ public class LeaguePlayer : MonoBehaviour {
 
 			PlayerPrefs.SetString("LeaguePlayerName",AvaibleCharacters[SwipeInt].GetComponent<CareerFighter>().Surname+AvaibleCharacters[SwipeInt].GetComponent<CareerFighter>().Name);
 			GetComponent<LeagueScript>().LeagueFighter = AvaibleCharacters[SwipeInt];
+			PlayerPrefs.SetInt("PLAYOFFSPLAYER",0);
 		}
 		else
 		{
 			MyCharacterFunc();
 			PlayerPrefs.SetInt("LeaguePlayer",1000);
+			PlayerPrefs.SetInt("PLAYOFFSPLAYER",1000);
 
 		}
 	}

@@ -70,9 +70,6 @@ public class PlayOffs : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Resets the key to 0 every time, so the later reads of "PLAYOFFSPLAYER" in Start never
-        // see 1000 and always take the Player1Surname branch.
-        PlayerPrefs.SetInt("PLAYOFFSPLAYER", 0);
         KBLogoGO.SetActive(false);
         TournamentLogoGO.SetActive(true);
         Player1GO.transform.position = new Vector3(5.88f, Player1GO.transform.position.y, Player1GO.transform.position.z);

@@ -215,7 +215,7 @@ public class LeagueTests
 	[Fact]
 	public void PlayOffsSeedTheBracketAndFillLaterStagesByStrength()
 	{
-		Prefs(("LeagueCompleted", 1), ("PlayOFFStage", 2), ("WinPlayOFFS", 1));
+		Prefs(("LeagueCompleted", 1), ("PlayOFFStage", 2), ("WinPlayOFFS", 1), ("Champion", 1), ("PlayerName", "Lena"));
 		Points(TopEight);
 		Reload();
 		// Seeds 0-7, 1-6, 2-5, 3-4 of the list with the player first and the other seven from place 8 up to place 2.
@@ -225,6 +225,14 @@ public class LeagueTests
 		Assert.Equal("Pappas", PlayerPrefs.GetString("Player2Surname"));
 		Assert.Equal(3, PlayerPrefs.GetInt("Arena"));
 		Assert.True(Find("StartPlayOffsBtn").activeSelf);
+
+		// A won quarter-final goes to the fighter chosen last: the own one by his name, a listed one by his surname.
+		Do("pref PlayOFFStage 1", "click League SwipeLeft");
+		Reload();
+		Assert.Equal("Lena", Text("Stage2Name0"));
+		Do("click League SwipeRight");
+		Reload();
+		Assert.Equal("Petrov", Text("Stage2Name0"));
 		NoErrors();
 	}
 
