@@ -38,6 +38,7 @@ public class AI : MonoBehaviour
 	// Library of random kicks when the Player walks into the Punch.
 	private int regularKickCounter = 0;
 	private int OldKick;
+	private int OldSpecialKick;
 
 	private int CounterAttackInt;
 	private int KickCounterINT;
@@ -86,7 +87,7 @@ public class AI : MonoBehaviour
 
 	void AgressionFunc ()
 	{
-		float AgressionFloat = UnityEngine.Random.Range (1f, 2999f);
+		float AgressionFloat = UnityEngine.Random.Range (1000f, 3999f);
 		AgressionFloat /= 1000;
 		int AgressionINT = (int)AgressionFloat;
 		if (AgressionINT == 1) {
@@ -237,7 +238,7 @@ public class AI : MonoBehaviour
 	{
 		int LibraryCounterInt =  this.GetComponent<InputScript> ().TotalKicks + this.GetComponent<InputScript> ().TotalPunches;
 	
-		if (LibraryCounterInt  % 9 == 0)
+		if (LibraryCounterInt  % 9 == 0 && LibraryCounterInt  != 0 && OldSpecialKick != LibraryCounterInt)
 		{
 			SpecialKickCounter += 1;
 
@@ -256,6 +257,7 @@ public class AI : MonoBehaviour
 		} else {
 			RandomHits ();
 		}
+		OldSpecialKick = LibraryCounterInt ;
 	}
 
 

@@ -101,6 +101,11 @@ public class AndroidID : MonoBehaviour {
 
 			}
 
+		} else {
+			// Not registered: the next launch tries again, and this one goes on as after a failed
+			// download.
+			PlayerPrefs.SetInt ("FirstTimeUpload", 0);
+			StartCoroutine (DownloadFunc (w));
 		}
 
 	}

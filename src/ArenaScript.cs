@@ -39,7 +39,7 @@ public class ArenaScript : MonoBehaviour
 				GymSoundGO.SetActive (true);
 				Destroy (NormalSoundGO);
 
-				int GymRingInt = UnityEngine.Random.Range (0, 1);
+				int GymRingInt = UnityEngine.Random.Range (0, 2);
 				if (GymRingInt == 0) {
 					RingMaterial.mainTexture = Resources.Load ("Ring/Ring1") as Texture;
 				}
@@ -63,7 +63,7 @@ public class ArenaScript : MonoBehaviour
 				NormalSoundGO.SetActive (true);
 				Destroy (GymSoundGO);
 
-				int SmallRingInt = UnityEngine.Random.Range (0, 1);
+				int SmallRingInt = UnityEngine.Random.Range (0, 2);
 				if (SmallRingInt == 0) {
 					RingMaterial.mainTexture = Resources.Load ("Ring/Ring1") as Texture;
 				}
@@ -118,7 +118,7 @@ public class ArenaScript : MonoBehaviour
 			Destroy (MediumArenaGO);
 			Destroy (ChallangeRingGO);
 
-			int ChallangeRingInt = UnityEngine.Random.Range (0, 3);
+			int ChallangeRingInt = UnityEngine.Random.Range (0, 4);
 
 			if (ChallangeRingInt == 0) {
 				RingMaterial.mainTexture = Resources.Load ("Ring/Ring5") as Texture;

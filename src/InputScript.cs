@@ -1891,7 +1891,7 @@ public class InputScript : MonoBehaviour {
 					AttackAgainBool = false;
 					OtherPlayer.GetComponent<InputScript> ().CantAttackBool = true;
 					OtherPlayer.GetComponent<InputScript> ().CantAttackTimer = 0.0f;
-					SendDamage = AttackDamageList [1] * PunchesExtraDmg * PerkPunchDamage * PerkPunchDamage;	
+					SendDamage = AttackDamageList [1] * PunchesExtraDmg * PerkPunchDamage;	
 				} else if (AttackList.Count < 2) {
 					
 
@@ -1918,7 +1918,7 @@ public class InputScript : MonoBehaviour {
 				AttackAgainBool = false;
 				OtherPlayer.GetComponent<InputScript> ().CantAttackBool = true;
 				OtherPlayer.GetComponent<InputScript> ().CantAttackTimer = 0.0f;	
-				SendDamage = AttackDamageList [1] * PunchesExtraDmg * PerkPunchDamage * PerkPunchDamage;	
+				SendDamage = AttackDamageList [1] * PunchesExtraDmg * PerkPunchDamage;	
 		}
 	}
 //---------------------------------------------------------------------------
@@ -2540,7 +2540,7 @@ public class InputScript : MonoBehaviour {
 					Debug.Log ("Reset BodyBlock");
 					BlockBodyBool = false;
 				} else {
-					ActivateBlock ();
+					ActivateBlockBody ();
 
 				}
 			}

@@ -115,6 +115,7 @@ public class LeagueScript : MonoBehaviour
 
 		} else 
 		{
+				Gamedays2 = PlayerPrefs.GetInt ("GameDays");
 				Debug.Log ("GAME DAYS: " + Gamedays2 .ToString() );
 		}
 		GetCalcuations ();

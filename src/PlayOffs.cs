@@ -240,8 +240,19 @@ public class PlayOffs : MonoBehaviour
             if (PlayerPrefs.GetInt("PlayOFFStage") == 2)
             {
                 Debug.Log("Stage2");
+                // Only a won first round leads here, so the bracket is drawn as won; W is the
+                // semifinal's result.
+                PlayerWinsBool = true;
                 SecondStageClac();
                 LastStageClac();
+                PlayerWinsBool = W == 1;
+                if (PlayerWinsBool == false)
+                {
+                    // The round-two opponent beat the player, and the play-offs end.
+                    TournamentNamesStage3[0].text = TournamentNamesStage2[1].text;
+                    TournamentImagesStage3[0].sprite = TournamentImagesStage2[1].sprite;
+                    PlayOffWinner();
+                }
                 PlayerPrefs.SetInt("Arena", 3);
             }
             if (PlayerPrefs.GetInt("PlayOFFStage") == 3)
@@ -452,18 +463,17 @@ public class PlayOffs : MonoBehaviour
             // the player branch above.
             if(TotalStrengthTournament[PlayerPrefs.GetInt("PlayOffsWinner1")] > TotalStrengthTournament[PlayerPrefs.GetInt("PlayOffsWinner2")])
             {
-                // The stored winners are list indices such as 7, 1 or 6. They are used here as
-                // slot indices into TournamentNames, and slot and league index only match for some
-                // seeds.
-                TournamentNamesStage3[0].text = TournamentNames[PlayerPrefs.GetInt("PlayOffsWinner1")].text;
+                // The stored winners are list indices such as 7, 1 or 6, so their names are read
+                // from the fighter list, as in the lower semifinal.
+                TournamentNamesStage3[0].text = GetComponent<LeagueScript>().RealPositionOfPlayerGO[PlayerPrefs.GetInt("PlayOffsWinner1")].GetComponent<CareerFighter>().Surname;
                 TournamentImagesStage3[0].gameObject.SetActive(true);
-                TournamentImagesStage3[0].sprite = TournamentImages[PlayerPrefs.GetInt("PlayOffsWinner1")].sprite; ;
+                TournamentImagesStage3[0].sprite = Resources.Load<Sprite>("Flags/" + GetComponent<LeagueScript>().RealPositionOfPlayerGO[PlayerPrefs.GetInt("PlayOffsWinner1")].GetComponent<CareerFighter>().CountryName); ;
             }
             else
             {
-                TournamentNamesStage3[0].text = TournamentNames[PlayerPrefs.GetInt("PlayOffsWinner2")].text;
+                TournamentNamesStage3[0].text = GetComponent<LeagueScript>().RealPositionOfPlayerGO[PlayerPrefs.GetInt("PlayOffsWinner2")].GetComponent<CareerFighter>().Surname;
                 TournamentImagesStage3[0].gameObject.SetActive(true);
-                TournamentImagesStage3[0].sprite = TournamentImages[PlayerPrefs.GetInt("PlayOffsWinner2")].sprite;
+                TournamentImagesStage3[0].sprite = Resources.Load<Sprite>("Flags/" + GetComponent<LeagueScript>().RealPositionOfPlayerGO[PlayerPrefs.GetInt("PlayOffsWinner2")].GetComponent<CareerFighter>().CountryName);
             }
             
         }

@@ -136,7 +136,7 @@ public class RandomRage : MonoBehaviour
             RageTimer += Time.deltaTime;
             // Animations speed up as rage goes on. After 5.1 s the background runs at double
             // speed.
-            RageBGImage.GetComponent<Animator>().speed = 1 + (RageTimer / 5.1f);
+            if (!AIBool) RageBGImage.GetComponent<Animator>().speed = 1 + (RageTimer / 5.1f);
             RageImgPlayer.GetComponent<Animator>().speed = 0.6f + (RageTimer / 11);
 
             // Rage lasts a little over 10 seconds of scaled game time.

@@ -338,6 +338,8 @@ public class ReplayScript : MonoBehaviour {
 
 
 
+            // A challenge win below stage 10 shows only the first replay camera.
+            ReplayCam1.SetActive(false);
             ReplayCam3.SetActive(false);
 
             if (CareerEndBool == false)

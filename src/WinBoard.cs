@@ -116,16 +116,16 @@ public class WinBoard : MonoBehaviour {
 				TotalPointsF1 = 50;
 				
 				// On a loss the incremented stage is never written back, and CareerStage stays
-				// unchanged. WinCareer is still set to 1, and Training goes up by 10 instead of 2.
+				// unchanged. WinCareer is cleared, and Training goes up by 2 as for any loss.
 				int CarrerStage = PlayerPrefs.GetInt("CareerStage");
 				
 				if(CarrerStage == PlayerPrefs.GetInt("CareerStageFighter"))
 				{
 				     CarrerStage = CarrerStage + 1;
-					 PlayerPrefs.SetInt("WinCareer", 1);
+					 PlayerPrefs.SetInt("WinCareer", 0);
 					 int CarrerStageTraining = PlayerPrefs.GetInt("Training");
 				
-				     CarrerStageTraining = CarrerStageTraining + 10;
+				     CarrerStageTraining = CarrerStageTraining + 2;
 				     PlayerPrefs.SetInt("Training", CarrerStageTraining);
 				}
 				else
@@ -455,12 +455,11 @@ public class WinBoard : MonoBehaviour {
 			TotalPunchesStartedPlayer2.text = Player2TotalPunchesStarted.ToString();
 		}
 		
-		// With zero started punches this divides by zero, and the label shows the float infinity
-		// or NaN text.
-		float percentagesPlayer1 = (float)Player1TotalPunches / (float)Player1TotalPunchesStarted * 100f;
+		// With zero started punches the label shows 0 %.
+		float percentagesPlayer1 = Player1TotalPunchesStarted == 0 ? 0 : (float)Player1TotalPunches / (float)Player1TotalPunchesStarted * 100f;
         PunchPercentagePlayer1.text = percentagesPlayer1.ToString("0.") + " %";
 		
-		float percentagesPlayer2 = (float)Player2TotalPunches / (float)Player2TotalPunchesStarted * 100f;
+		float percentagesPlayer2 = Player2TotalPunchesStarted == 0 ? 0 : (float)Player2TotalPunches / (float)Player2TotalPunchesStarted * 100f;
 		PunchPercentagePlayer2.text = percentagesPlayer2.ToString("0.") + " %";
 		// ENDE PUNCHES
 		yield return new WaitForSeconds(0.65f);
@@ -510,10 +509,10 @@ public class WinBoard : MonoBehaviour {
 		TotalKicksStartedPlayer1.text = Player1TotalKicksStarted.ToString();
 		TotalKicksStartedPlayer2.text = Player2TotalKicksStarted.ToString();
 		
-		float percentagesPlayer11 = (float)Player1TotalKicks / (float)Player1TotalKicksStarted * 100f;
+		float percentagesPlayer11 = Player1TotalKicksStarted == 0 ? 0 : (float)Player1TotalKicks / (float)Player1TotalKicksStarted * 100f;
 		KicksPercentagePlayer1.text = percentagesPlayer11.ToString("0.") + " %";
 		
-		float percentagesPlayer22 = (float)Player2TotalKicks / (float)Player2TotalKicksStarted * 100f;
+		float percentagesPlayer22 = Player2TotalKicksStarted == 0 ? 0 : (float)Player2TotalKicks / (float)Player2TotalKicksStarted * 100f;
 		KicksPercentagePlayer2.text = percentagesPlayer22.ToString("0.") + " %";
 		
 		yield return new WaitForSeconds(0.65f); 
@@ -527,8 +526,8 @@ public class WinBoard : MonoBehaviour {
 		
 		// The combined accuracy is hits over attempts across both strike types. For example, 8 of
 		// 10 punches plus 2 of 10 kicks gives 50 %.
-		float percentagesPlayer111 = ((float)Player1TotalKicks + (float)Player1TotalPunches) / ((float)Player1TotalKicksStarted + (float)Player1TotalPunchesStarted) * 100f;
-		float percentagesPlayer222 = ((float)Player2TotalKicks + (float)Player2TotalPunches) / ((float)Player2TotalKicksStarted + (float)Player2TotalPunchesStarted) * 100f;
+		float percentagesPlayer111 = Player1TotalKicksStarted + Player1TotalPunchesStarted == 0 ? 0 : ((float)Player1TotalKicks + (float)Player1TotalPunches) / ((float)Player1TotalKicksStarted + (float)Player1TotalPunchesStarted) * 100f;
+		float percentagesPlayer222 = Player2TotalKicksStarted + Player2TotalPunchesStarted == 0 ? 0 : ((float)Player2TotalKicks + (float)Player2TotalPunches) / ((float)Player2TotalKicksStarted + (float)Player2TotalPunchesStarted) * 100f;
 		
 		TotalStrikesPercentagePlayer1.text = percentagesPlayer111.ToString("0.") + " %";
 		TotalStrikesPercentagePlayer2.text = percentagesPlayer222.ToString("0.") + " %";

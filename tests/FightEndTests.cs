@@ -111,7 +111,7 @@ public class FightEndTests : IDisposable
 	[Fact]
 	public void KnockoutOfPlayer1CountsToTenThenPlayer2WinsAndBoardShowsLoser()
 	{
-		Fight(1);
+		Fight(10, "CareerStage 5,CareerStageFighter 5,Training 4");
 		RunUntil(() => Get<HealthScript>("Player1").life <= 0);
 		KOText count = Get<KOText>("Player1KOCount");
 		bool ten = false;
@@ -125,6 +125,8 @@ public class FightEndTests : IDisposable
 		Assert.True(celebration);
 		Assert.Contains("VictoryJump", Get<Animator>("Player2").Played);
 		Assert.Equal("LOSER", Text("VictoryLoose"));
+		// A lost career fight is training only.
+		Assert.Equal((5, 0, 6), (PlayerPrefs.GetInt("CareerStage"), PlayerPrefs.GetInt("WinCareer"), PlayerPrefs.GetInt("Training")));
 		NoErrors();
 	}
 
@@ -155,6 +157,7 @@ public class FightEndTests : IDisposable
 		bool celebration = false;
 		RunUntil(() => Shown("WinBoard"), () => celebration |= Shown("CelebrationCamWin"));
 		Assert.True(celebration);
+		Assert.False(Shown("ReplayCam1"));
 		Assert.Equal(9, challenge.ChallangeStageInt);
 		NoErrors();
 	}

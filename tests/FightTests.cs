@@ -202,6 +202,16 @@ public class FightTests
 		Assert.False(Find("Player1RageImg").activeSelf);
 		Assert.Equal(1, In1.AddRageDamageValue);
 		Assert.Equal(5, Health1.energyRegen);
+
+		// The AI's rage, with no background image of its own, speeds its punches up and ends too.
+		RandomRage rage2 = Get<RandomRage>("Player2");
+		AI ai = Get<AI>("Player2");
+		rage2.RageBGImage = null;
+		rage2.RandomRangePercentage = 100;
+		Engine.Run(rage2.Interval + 0.1f);
+		Assert.Equal(ai.StartPunchInterval / 2, ai.PunchInterval);
+		Engine.Run(10.2f);
+		Assert.Equal(ai.StartPunchInterval, ai.PunchInterval);
 		NoErrors();
 	}
 
@@ -354,5 +364,13 @@ public class FightTests
 				Assert.Equal(chance == 100, In2.BlockDownBool);
 			}
 		}
+
+		// A blocked body punch keeps the guard low each second that it holds.
+		In1.EnemyBlockChanceBody = 100;
+		In1.BlockOffChance = 0;
+		Engine.Run(1);
+		Strike("a", 1.5f);
+		Assert.Equal(1, In1.TotalBlocks);
+		Assert.Equal((true, false), (Anim2.GetBool("BlockDown"), Anim2.GetBool("BlockUp")));
 	}
 }

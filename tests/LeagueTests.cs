@@ -183,6 +183,18 @@ public class LeagueTests
 		NoErrors();
 	}
 
+	[Fact]
+	public void ACompletedLeagueIsNotSimulatedAgain()
+	{
+		// As saved when round fifteen's flag was left set.
+		Prefs(("LeagueCompleted", 1), ("LeagueGameStarted", 1), ("LeageStarted", 1), ("GameDays", 15));
+		Points(TopEight);
+		Reload();
+		Assert.Equal((0, 0), (Column("Wins"), Column("Looses")));
+		Assert.Equal(50, Record("Petrov", "Points"));
+		NoErrors();
+	}
+
 	// ------------------------------------------------------------------ a league fight's result
 
 	[Fact]
@@ -236,13 +248,16 @@ public class LeagueTests
 		NoErrors();
 	}
 
-	[Fact]
-	public void LossInThePlayOffsEndsThem()
+	// Lost in the quarter-final, Rao goes on and beats Larsen; lost in the semifinal, Larsen beat the player.
+	[Theory]
+	[InlineData(1, "Rao", "Rao")]
+	[InlineData(2, "Petrov", "Larsen")]
+	public void LossInThePlayOffsEndsThem(int stage, string secondRound, string topFinalist)
 	{
-		Prefs(("LeagueCompleted", 1), ("PlayOFFStage", 1), ("WinPlayOFFS", 0), ("Gold", 7));
+		Prefs(("LeagueCompleted", 1), ("PlayOFFStage", stage), ("WinPlayOFFS", 0), ("Gold", 7));
 		Points(TopEight);
 		Reload();
-		Assert.Equal("Rao", Text("Stage2Name0"));
+		Assert.Equal((secondRound, topFinalist), (Text("Stage2Name0"), Text("Stage3Name0")));
 		Assert.True(Find("TournamentLoseBoard").activeSelf);
 		Assert.True(Find("LoseText").activeSelf);
 		Assert.False(Find("StartPlayOffsBtn").activeSelf);

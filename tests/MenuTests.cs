@@ -24,6 +24,13 @@ public class MenuTests
 	[Fact]
 	public void FirstLaunchPostsProgressAndDownloadsItBack()
 	{
+		// Unregistered with no server, the game starts and the next launch registers again.
+		Program.Start(NoServer);
+		Engine.Step();
+		Assert.Equal(0, PlayerPrefs.GetInt("FirstTimeUpload"));
+		Assert.False(Find("Downloading").activeSelf);
+		Assert.True(Get<FirstTimeStartGame>("AndroidID").enabled);
+
 		using var server = new ProgressServer();
 		Program.Start(server.Address);
 		PlayerPrefs.SetInt("FirstTimeUpload", 0);
@@ -186,7 +193,10 @@ public class MenuTests
 	public void ProIntroShowsItsItemsOneByOneAndStartClosesIt()
 	{
 		Load("Menu");
-		Find("ProVersion").SetActive(true); // as the paid build would; FullVersionBool stays false
+		// As the paid build would after its setup: the intro instead of the game's start; FullVersionBool stays false.
+		Do("wait 0.1");
+		Find("ProVersion").SetActive(true);
+		Get<FirstTimeStartGame>("AndroidID").enabled = false;
 		// Its start button does nothing until the intro has shown it.
 		Do("click ProVersion StartFullversion");
 		Assert.True(Find("ProVersion").activeSelf);

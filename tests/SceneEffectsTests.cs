@@ -33,6 +33,13 @@ public class SceneEffectsTests
 		Fight(10, "Arena", 0);
 		Assert.Equal(new[] { "GYMArena" }, Arenas());
 		Assert.True(Find("GymSound").activeSelf);
+		// The gym and the small arena draw either of their two rings.
+		foreach (int arena in new[] { 0, 1 })
+		{
+			Do("pref Arena " + arena);
+			string[] rings = Enumerable.Range(0, 20).Select(i => { Do("scene Fight", "wait 0.02"); return Get<ArenaScript>("Arena").RingMaterial.mainTexture.name; }).ToArray();
+			Assert.Equal(new[] { "Ring1", "Ring5" }, rings.Distinct().OrderBy(n => n));
+		}
 
 		Fight(2, "TournamentStage", 2);
 		Assert.Equal(new[] { "BigArena" }, Arenas());
