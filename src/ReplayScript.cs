@@ -16,7 +16,7 @@ public class ReplayScript : MonoBehaviour {
 	public GameObject ReplayCam3;
     public GameObject CelebrationCamPlayerWin;
     public GameObject CelebrationCamPlayer1Loose;
-	bool Playerbool;
+	bool Player2WinsBool;
 	public GameObject BoxingLogo;
     public GameObject SoundsGO;
     public GameObject WhooshSoundsGO;
@@ -31,10 +31,10 @@ public class ReplayScript : MonoBehaviour {
 
     /// <summary>
     /// Entry point when a fight ends. It stops touch control, clears both block chances so the
-    /// replayed hit lands, and starts the replay sequence. The stored Playerbool is false when
+    /// replayed hit lands, and starts the replay sequence. The stored Player2WinsBool is false when
     /// player 1 won.
     /// </summary>
-    public void FirsCamStart(bool Player1Wins) 
+    public void FirsCamStart(bool Player2Wins) 
 	{
 		gameObject.GetComponent<TouchScript> ().enabled = false;
 		gameObject.GetComponent<StartScript> ().DisableAnimations ();
@@ -49,18 +49,18 @@ public class ReplayScript : MonoBehaviour {
         Player2.GetComponent<InputScript>().EnemyBlockChance = 0;
         Player2.GetComponent<InputScript>().EnemyBlockChanceBody = 0;
 
-        Playerbool = Player1Wins;
+        Player2WinsBool = Player2Wins;
         StartCoroutine(StartFirstCam());
 
         // Set after the coroutine starts. This is fine because the coroutine waits 2.5 s before
         // any camera is activated.
-        ReplayCam1.GetComponent<ReplayCams>().Player1WinsBool = Playerbool;
-        ReplayCam2.GetComponent<ReplayCams>().Player1WinsBool = Playerbool;
-        ReplayCam3.GetComponent<ReplayCams>().Player1WinsBool = Playerbool;
+        ReplayCam1.GetComponent<ReplayCams>().Player1WinsBool = Player2WinsBool;
+        ReplayCam2.GetComponent<ReplayCams>().Player1WinsBool = Player2WinsBool;
+        ReplayCam3.GetComponent<ReplayCams>().Player1WinsBool = Player2WinsBool;
 	}
 
-    //When Player1 Wins =  Playerbool is FALSE
-    //When Player2 Wins =  Playerbool is TRUE
+    //When Player1 Wins =  Player2WinsBool is FALSE
+    //When Player2 Wins =  Player2WinsBool is TRUE
 
     IEnumerator StartFirstCam()
     {
@@ -71,7 +71,7 @@ public class ReplayScript : MonoBehaviour {
         CamCounter = CamCounter + 1;
         // In scene 50 challenge stages below 10, a player-1 win jumps the counter past 3 after the
         // first replay, so only one replay plays.
-        if (PlayerPrefs.GetInt("LastScene") == 50 && CamCounter == 2 && GetComponent<ChallangeInGame>().ChallangeStageInt < 10 && Playerbool == false)
+        if (PlayerPrefs.GetInt("LastScene") == 50 && CamCounter == 2 && GetComponent<ChallangeInGame>().ChallangeStageInt < 10 && Player2WinsBool == false)
         {
             CamCounter = CamCounter + 2;
         }
@@ -94,7 +94,7 @@ public class ReplayScript : MonoBehaviour {
             Player1.GetComponent<Animator>().SetBool("StayUpKO", false);
             Player2.GetComponent<Animator>().SetBool("StayUpKO", false);
 
-            if (Playerbool == false)
+            if (Player2WinsBool == false)
             {
                 Player1Pos = Player1.transform.position;
                 Player2Pos = Player2.transform.position;
@@ -223,7 +223,7 @@ public class ReplayScript : MonoBehaviour {
         {
             // A player-1 win in challenge stages below 9 continues to the next fight. Stage 9 ends
             // with the celebration.
-            if (PlayerPrefs.GetInt("LastScene") == 50 && GetComponent<ChallangeInGame>().ChallangeStageInt < 10 && Playerbool == false)
+            if (PlayerPrefs.GetInt("LastScene") == 50 && GetComponent<ChallangeInGame>().ChallangeStageInt < 10 && Player2WinsBool == false)
             {
                 if (gameObject.GetComponent<ChallangeInGame>().ChallangeStageInt < 9)
                 {
@@ -313,7 +313,7 @@ public class ReplayScript : MonoBehaviour {
             yield return new WaitForSeconds(0.5f);
 
             SoundsGO.GetComponent<Sounds>().WinSoundFunc();
-            if (Playerbool)
+            if (Player2WinsBool)
             {
 
                 Player1.GetComponent<Animator>().Play("DefeatCelebration");
@@ -345,7 +345,7 @@ public class ReplayScript : MonoBehaviour {
             if (CareerEndBool == false)
             {
 
-                if (Playerbool == false)
+                if (Player2WinsBool == false)
                 {
                     CelebrationCamPlayerWin.SetActive(true);
                 }
