@@ -40,7 +40,7 @@ public class WinBoard : MonoBehaviour {
 	
 	public Text TotalPointsText;
 	private float TotalPointsF;
-	private float TotalPointsF1;
+	private float SavedPointsF;
 
     public bool WinningByPointsBool;
 
@@ -68,7 +68,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "LOSER";
 				
 				TotalPointsF = 50;
-				TotalPointsF1 = 50;
+				SavedPointsF = 50;
 			}
 			
 			// LastScene 2 is the tournament.
@@ -77,7 +77,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "LOSER";
 				
 				TotalPointsF = 125;
-				TotalPointsF1 = 125;
+				SavedPointsF = 125;
 			}
 			
 			// This value is overwritten by the LastScene 10 block further down, so a career loss
@@ -87,7 +87,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "LOSER";
 				
 				TotalPointsF = 150;
-				TotalPointsF1 = 150;
+				SavedPointsF = 150;
 			}
 			
 			// The tournament stage advances on a loss as well as on a win. Only WinTournament
@@ -104,7 +104,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "LOSER";
 				
 				TotalPointsF = 125;
-				TotalPointsF1 = 125;
+				SavedPointsF = 125;
 				PlayerPrefs.SetInt("WinPlayOFFS",0);
 			}
 			
@@ -113,7 +113,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "LOSER";
 				
 				TotalPointsF = 50;
-				TotalPointsF1 = 50;
+				SavedPointsF = 50;
 				
 				// On a loss the incremented stage is never written back, and CareerStage stays
 				// unchanged. WinCareer is cleared, and Training goes up by 2 as for any loss.
@@ -123,17 +123,17 @@ public class WinBoard : MonoBehaviour {
 				{
 				     CarrerStage = CarrerStage + 1;
 					 PlayerPrefs.SetInt("WinCareer", 0);
-					 int CarrerStageTraining = PlayerPrefs.GetInt("Training");
+					 int Training = PlayerPrefs.GetInt("Training");
 				
-				     CarrerStageTraining = CarrerStageTraining + 2;
-				     PlayerPrefs.SetInt("Training", CarrerStageTraining);
+				     Training = Training + 2;
+				     PlayerPrefs.SetInt("Training", Training);
 				}
 				else
 				{
-					 int CarrerStageTraining = PlayerPrefs.GetInt("Training");
+					 int Training = PlayerPrefs.GetInt("Training");
 				
-				     CarrerStageTraining = CarrerStageTraining + 2;
-				     PlayerPrefs.SetInt("Training", CarrerStageTraining);
+				     Training = Training + 2;
+				     PlayerPrefs.SetInt("Training", Training);
 				}
 				
 			}
@@ -186,7 +186,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "WINNER";
 				
 				TotalPointsF = 100;
-				TotalPointsF1 = 100;
+				SavedPointsF = 100;
 			}
 			
 			if(PlayerPrefs.GetInt("LastScene") == 2)
@@ -194,7 +194,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "WINNER";
 				
 				TotalPointsF = 250;
-				TotalPointsF1 = 250;
+				SavedPointsF = 250;
 			}
 			
 			if(PlayerPrefs.GetInt("LastScene") == 10)
@@ -202,7 +202,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "WINNER";
 				
 				TotalPointsF = 500;
-				TotalPointsF1 = 500;
+				SavedPointsF = 500;
 			}
 			
 			if(PlayerPrefs.GetInt("LastScene") == 2)
@@ -218,7 +218,7 @@ public class WinBoard : MonoBehaviour {
 				Debug.Log("WIIIIN LEAGUE FIGHT!!!");
 				VictoryLooseText.text = "WINNER";
 				TotalPointsF = 100;
-				TotalPointsF1 = 100;
+				SavedPointsF = 100;
 				
 				
 				string ENEMY = PlayerPrefs.GetString("LeagueEnemy");
@@ -263,7 +263,7 @@ public class WinBoard : MonoBehaviour {
 				VictoryLooseText.text = "WINNER";
 				
 				TotalPointsF = 250;
-				TotalPointsF1 = 250;
+				SavedPointsF = 250;
 				PlayerPrefs.SetInt("WinPlayOFFS",1);
 			}
 			
@@ -340,17 +340,17 @@ public class WinBoard : MonoBehaviour {
 					{
 					 PlayerPrefs.SetInt("CareerStage", CarrerStage);
 					}
-					 int CarrerStageTraining = PlayerPrefs.GetInt("Training");
+					 int Training = PlayerPrefs.GetInt("Training");
 				
-				     CarrerStageTraining = CarrerStageTraining + 10;
-				     PlayerPrefs.SetInt("Training", CarrerStageTraining);
+				     Training = Training + 10;
+				     PlayerPrefs.SetInt("Training", Training);
 				}
 				else
 				{
-					 int CarrerStageTraining = PlayerPrefs.GetInt("Training");
+					 int Training = PlayerPrefs.GetInt("Training");
 				
-				     CarrerStageTraining = CarrerStageTraining + 2;
-				     PlayerPrefs.SetInt("Training", CarrerStageTraining);
+				     Training = Training + 2;
+				     PlayerPrefs.SetInt("Training", Training);
 				}
 				
 			}
@@ -365,7 +365,7 @@ public class WinBoard : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// TotalPointsF1 is saved to PlayerPoints at once. TotalPointsF is built step by step and only
+	/// SavedPointsF is saved to PlayerPoints at once. TotalPointsF is built step by step and only
 	/// displayed, so the two totals can differ.
 	/// </summary>
 	IEnumerator ShowWinBoard() {
@@ -373,29 +373,29 @@ public class WinBoard : MonoBehaviour {
 		
 		if(PlayerPrefs.GetInt("LastScene") == 1)
 		{
-			TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<InputScript>().TotalKicks) * 2);
-			TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<InputScript>().TotalPunches) * 2);
+			SavedPointsF = SavedPointsF + ((Player1.GetComponent<InputScript>().TotalKicks) * 2);
+			SavedPointsF = SavedPointsF + ((Player1.GetComponent<InputScript>().TotalPunches) * 2);
 		    // The share of life left scales the bonus. Example for a scene 1 win: 100 + 5 kicks×2
 		    // + 10 punches×2 + full life 500 = 630.
-		    TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<HealthScript>().life / Player1.GetComponent<HealthScript>().StartLife) * 500);
+		    SavedPointsF = SavedPointsF + ((Player1.GetComponent<HealthScript>().life / Player1.GetComponent<HealthScript>().StartLife) * 500);
 		}
 		else if(PlayerPrefs.GetInt("LastScene") == 10)
 		{
-			TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<InputScript>().TotalKicks) * 2);
-			TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<InputScript>().TotalPunches) * 2);
-		    TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<HealthScript>().life / Player1.GetComponent<HealthScript>().StartLife) * 500);
+			SavedPointsF = SavedPointsF + ((Player1.GetComponent<InputScript>().TotalKicks) * 2);
+			SavedPointsF = SavedPointsF + ((Player1.GetComponent<InputScript>().TotalPunches) * 2);
+		    SavedPointsF = SavedPointsF + ((Player1.GetComponent<HealthScript>().life / Player1.GetComponent<HealthScript>().StartLife) * 500);
 		}
 		else
 		{
-			TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<InputScript>().TotalKicks) * 2);
-			TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<InputScript>().TotalPunches) * 2);
+			SavedPointsF = SavedPointsF + ((Player1.GetComponent<InputScript>().TotalKicks) * 2);
+			SavedPointsF = SavedPointsF + ((Player1.GetComponent<InputScript>().TotalPunches) * 2);
 		    // Modes other than 1 and 10 use a life bonus of 250 instead of 500.
-		    TotalPointsF1 = TotalPointsF1 + ((Player1.GetComponent<HealthScript>().life / Player1.GetComponent<HealthScript>().StartLife) * 250);
+		    SavedPointsF = SavedPointsF + ((Player1.GetComponent<HealthScript>().life / Player1.GetComponent<HealthScript>().StartLife) * 250);
 		}
 		float CurPlayerPoints = PlayerPrefs.GetFloat("PlayerPoints");
 		// The points are stored before the first wait, so leaving the scene during the animation
 		// still keeps them.
-		PlayerPrefs.SetFloat("PlayerPoints", (CurPlayerPoints + TotalPointsF1));
+		PlayerPrefs.SetFloat("PlayerPoints", (CurPlayerPoints + SavedPointsF));
 		
 		yield return new WaitForSeconds(0.65f);
 		CashSoundFunc();
@@ -456,11 +456,11 @@ public class WinBoard : MonoBehaviour {
 		}
 		
 		// With zero started punches the label shows 0 %.
-		float percentagesPlayer1 = Player1TotalPunchesStarted == 0 ? 0 : (float)Player1TotalPunches / (float)Player1TotalPunchesStarted * 100f;
-        PunchPercentagePlayer1.text = percentagesPlayer1.ToString("0.") + " %";
+		float punchSharePlayer1 = Player1TotalPunchesStarted == 0 ? 0 : (float)Player1TotalPunches / (float)Player1TotalPunchesStarted * 100f;
+        PunchPercentagePlayer1.text = punchSharePlayer1.ToString("0.") + " %";
 		
-		float percentagesPlayer2 = Player2TotalPunchesStarted == 0 ? 0 : (float)Player2TotalPunches / (float)Player2TotalPunchesStarted * 100f;
-		PunchPercentagePlayer2.text = percentagesPlayer2.ToString("0.") + " %";
+		float punchSharePlayer2 = Player2TotalPunchesStarted == 0 ? 0 : (float)Player2TotalPunches / (float)Player2TotalPunchesStarted * 100f;
+		PunchPercentagePlayer2.text = punchSharePlayer2.ToString("0.") + " %";
 		// ENDE PUNCHES
 		yield return new WaitForSeconds(0.65f);
 		CashSoundFunc();
@@ -509,11 +509,11 @@ public class WinBoard : MonoBehaviour {
 		TotalKicksStartedPlayer1.text = Player1TotalKicksStarted.ToString();
 		TotalKicksStartedPlayer2.text = Player2TotalKicksStarted.ToString();
 		
-		float percentagesPlayer11 = Player1TotalKicksStarted == 0 ? 0 : (float)Player1TotalKicks / (float)Player1TotalKicksStarted * 100f;
-		KicksPercentagePlayer1.text = percentagesPlayer11.ToString("0.") + " %";
+		float kickSharePlayer1 = Player1TotalKicksStarted == 0 ? 0 : (float)Player1TotalKicks / (float)Player1TotalKicksStarted * 100f;
+		KicksPercentagePlayer1.text = kickSharePlayer1.ToString("0.") + " %";
 		
-		float percentagesPlayer22 = Player2TotalKicksStarted == 0 ? 0 : (float)Player2TotalKicks / (float)Player2TotalKicksStarted * 100f;
-		KicksPercentagePlayer2.text = percentagesPlayer22.ToString("0.") + " %";
+		float kickSharePlayer2 = Player2TotalKicksStarted == 0 ? 0 : (float)Player2TotalKicks / (float)Player2TotalKicksStarted * 100f;
+		KicksPercentagePlayer2.text = kickSharePlayer2.ToString("0.") + " %";
 		
 		yield return new WaitForSeconds(0.65f); 
 		
@@ -526,11 +526,11 @@ public class WinBoard : MonoBehaviour {
 		
 		// The combined accuracy is hits over attempts across both strike types. For example, 8 of
 		// 10 punches plus 2 of 10 kicks gives 50 %.
-		float percentagesPlayer111 = Player1TotalKicksStarted + Player1TotalPunchesStarted == 0 ? 0 : ((float)Player1TotalKicks + (float)Player1TotalPunches) / ((float)Player1TotalKicksStarted + (float)Player1TotalPunchesStarted) * 100f;
-		float percentagesPlayer222 = Player2TotalKicksStarted + Player2TotalPunchesStarted == 0 ? 0 : ((float)Player2TotalKicks + (float)Player2TotalPunches) / ((float)Player2TotalKicksStarted + (float)Player2TotalPunchesStarted) * 100f;
+		float strikeSharePlayer1 = Player1TotalKicksStarted + Player1TotalPunchesStarted == 0 ? 0 : ((float)Player1TotalKicks + (float)Player1TotalPunches) / ((float)Player1TotalKicksStarted + (float)Player1TotalPunchesStarted) * 100f;
+		float strikeSharePlayer2 = Player2TotalKicksStarted + Player2TotalPunchesStarted == 0 ? 0 : ((float)Player2TotalKicks + (float)Player2TotalPunches) / ((float)Player2TotalKicksStarted + (float)Player2TotalPunchesStarted) * 100f;
 		
-		TotalStrikesPercentagePlayer1.text = percentagesPlayer111.ToString("0.") + " %";
-		TotalStrikesPercentagePlayer2.text = percentagesPlayer222.ToString("0.") + " %";
+		TotalStrikesPercentagePlayer1.text = strikeSharePlayer1.ToString("0.") + " %";
+		TotalStrikesPercentagePlayer2.text = strikeSharePlayer2.ToString("0.") + " %";
 		
 		CashSoundFunc();
 		
