@@ -111,27 +111,27 @@ public class ArenaScript : MonoBehaviour
 				
 
 		if (LastSceneInt == 1) { 
-			// Challange
+			// Quick fight
 			BigArenaGO.SetActive (true);
 			Destroy (GYMArenaGO);
 			Destroy (SmallArenaGO);
 			Destroy (MediumArenaGO);
 			Destroy (ChallangeRingGO);
 
-			int ChallangeRingInt = UnityEngine.Random.Range (0, 4);
+			int QuickFightRingInt = UnityEngine.Random.Range (0, 4);
 
-			if (ChallangeRingInt == 0) {
+			if (QuickFightRingInt == 0) {
 				RingMaterial.mainTexture = Resources.Load ("Ring/Ring5") as Texture;
 			}
-			if (ChallangeRingInt == 1) {
+			if (QuickFightRingInt == 1) {
 				RingMaterial.mainTexture = Resources.Load ("Ring/Ring1") as Texture;
 
 			}
-			if (ChallangeRingInt == 2) {
+			if (QuickFightRingInt == 2) {
 				RingMaterial.mainTexture = Resources.Load ("Ring/Ring1") as Texture;
 
 			}
-			if (ChallangeRingInt == 3) {
+			if (QuickFightRingInt == 3) {
 				RingMaterial.mainTexture = Resources.Load ("Ring/Ring5") as Texture;
 
 			}
@@ -144,9 +144,9 @@ public class ArenaScript : MonoBehaviour
 
 		if (LastSceneInt == 2) { 
 			// Tournament
-			int GetTournamentStage = PlayerPrefs.GetInt ("TournamentStage");
-			Debug.Log ("TOURNAMENT STAGE: " + GetTournamentStage.ToString ());
-			if (GetTournamentStage <= 0) {
+			int TournamentStage = PlayerPrefs.GetInt ("TournamentStage");
+			Debug.Log ("TOURNAMENT STAGE: " + TournamentStage.ToString ());
+			if (TournamentStage <= 0) {
 				SmallArenaGO.SetActive (true);
 				Destroy (GYMArenaGO);
 				Destroy (BigArenaGO);
@@ -156,7 +156,7 @@ public class ArenaScript : MonoBehaviour
 
 			} 
 
-			if (GetTournamentStage == 1) {
+			if (TournamentStage == 1) {
 				MediumArenaGO.SetActive (true);
 				Destroy (GYMArenaGO);
 				Destroy (BigArenaGO);
@@ -165,7 +165,7 @@ public class ArenaScript : MonoBehaviour
 
 			} 
 
-			if (GetTournamentStage >= 2) {
+			if (TournamentStage >= 2) {
 				Destroy (SmallArenaGO);
 				BigArenaGO.SetActive (true);
 				Destroy (GYMArenaGO);
@@ -177,7 +177,7 @@ public class ArenaScript : MonoBehaviour
 		} 
 
 		if (LastSceneInt == 15) { 
-			// Tournament
+			// League
 			BigArenaGO.SetActive (true);
 				Destroy (SmallArenaGO);
 				Destroy (MediumArenaGO);
