@@ -81,7 +81,7 @@ public class LeagueScript : MonoBehaviour
 	string Player2; 
 	bool DOITONCE;
 	int insertInt;
-	int inserRtInt;
+	int wrappedInsertInt;
 
 
 	public Text Player1Text;
@@ -692,11 +692,11 @@ public class LeagueScript : MonoBehaviour
 
 					if(!DOITONCE)
 					{ 
-						inserRtInt = 0;
+						wrappedInsertInt = 0;
 						DOITONCE = true; 
 					}
 
-					SortRotateLeaguePlayer.Add (LeaguePlayers [inserRtInt]);
+					SortRotateLeaguePlayer.Add (LeaguePlayers [wrappedInsertInt]);
 				} else 
 				{
 
@@ -707,7 +707,7 @@ public class LeagueScript : MonoBehaviour
 
 
 				insertInt++;
-				inserRtInt++;
+				wrappedInsertInt++;
 
 
 
@@ -751,7 +751,7 @@ public class LeagueScript : MonoBehaviour
 		// Reset so the next call builds the rotation from scratch.
 		DOITONCE = false;
 		insertInt = 0;
-		inserRtInt = 0;
+		wrappedInsertInt = 0;
 }
 	
 	
@@ -772,12 +772,12 @@ public class LeagueScript : MonoBehaviour
 
 					if(!DOITONCE)
 					{ 
-						inserRtInt = 0;
+						wrappedInsertInt = 0;
 						DOITONCE = true; 
 					}
 
 						
-						SortRotateLeaguePlayer.Add (LeaguePlayers [inserRtInt]);
+						SortRotateLeaguePlayer.Add (LeaguePlayers [wrappedInsertInt]);
 				} else 
 				{
 
@@ -788,7 +788,7 @@ public class LeagueScript : MonoBehaviour
 
 
 				insertInt++;
-				inserRtInt++;
+				wrappedInsertInt++;
 
 
 
@@ -860,7 +860,7 @@ public class LeagueScript : MonoBehaviour
 		
 		DOITONCE = false;
 		insertInt = 0;
-		inserRtInt = 0;
+		wrappedInsertInt = 0;
 
 
 	}
