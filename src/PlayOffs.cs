@@ -175,10 +175,10 @@ public class PlayOffs : MonoBehaviour
 
         int playerInt = PlayerPrefs.GetInt("PLAYOFFSPLAYER");
 
-        int W = PlayerPrefs.GetInt("WinPlayOFFS");
+        int winPlayOffs = PlayerPrefs.GetInt("WinPlayOFFS");
         Debug.Log("TournamentPlayerInt" + playerInt.ToString());
-        Debug.Log("WinT" + W.ToString());
-        if (W == 1)
+        Debug.Log("WinT" + winPlayOffs.ToString());
+        if (winPlayOffs == 1)
         {
             PlayerWinsBool = true;
         }
@@ -240,12 +240,12 @@ public class PlayOffs : MonoBehaviour
             if (PlayerPrefs.GetInt("PlayOFFStage") == 2)
             {
                 Debug.Log("Stage2");
-                // Only a won first round leads here, so the bracket is drawn as won; W is the
-                // semifinal's result.
+                // Only a won first round leads here, so the bracket is drawn as won; winPlayOffs is
+                // the semifinal's result.
                 PlayerWinsBool = true;
                 SecondStageClac();
                 LastStageClac();
-                PlayerWinsBool = W == 1;
+                PlayerWinsBool = winPlayOffs == 1;
                 if (PlayerWinsBool == false)
                 {
                     // The round-two opponent beat the player, and the play-offs end.
