@@ -88,9 +88,7 @@ public class AndroidID : MonoBehaviour {
 	{
 		yield return w;
 		if (w.error == null) {
-			string vergleich;
-			vergleich = w.text;
-			Debug.Log (vergleich);
+			Debug.Log (w.text);
 			if (w.isDone == true) {
 				WWWForm form2 = new WWWForm ();
 				form2.AddField ("DeviceID", android_id);

@@ -43,8 +43,7 @@ public class UpdateTracking : MonoBehaviour {
 		// keeps them, and they add up into the next upload.
 		if (w.error == null)
         {
-			string vergleich = w.text;
-			Debug.Log(vergleich);
+			Debug.Log(w.text);
 			if (w.isDone)
 			{
 			    // Anything counted between the read in Awake and this reset is overwritten with 0.
