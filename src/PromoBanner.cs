@@ -10,8 +10,8 @@ public class PromoBanner : MonoBehaviour {
        
         // The border shows once per app session. The flag is set on first display and cleared
         // again on quit, so the next launch shows it again.
-        int Bool = PlayerPrefs.GetInt("PromoBorder");
-        if (Bool == 0)
+        int PromoBorderInt = PlayerPrefs.GetInt("PromoBorder");
+        if (PromoBorderInt == 0)
         {
             Border.SetActive(true);
             PlayerPrefs.SetInt("PromoBorder", 1);

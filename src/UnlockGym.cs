@@ -8,7 +8,7 @@ public class UnlockGym : MonoBehaviour {
 	// PlayerPoints is stored as a float and truncated toward zero here. For example, 99.9 becomes
 	// 99.
 	float playerPoints = PlayerPrefs.GetFloat("PlayerPoints");
-	int playerPoints2 = (int)playerPoints;
+	int wholePlayerPoints = (int)playerPoints;
 	
 	}
 
