@@ -212,11 +212,11 @@ public class InputScript : MonoBehaviour {
 			// per hit.
 			SuperPunchIntervall = SuperPunchIntervall - HardKicksFastReload;
 			ComboBar.gameObject.SetActive (true);
-			RectTransform MyObject = SuperPunchBar.GetComponent(typeof(RectTransform)) as RectTransform;
+			RectTransform SuperBarRect = SuperPunchBar.GetComponent(typeof(RectTransform)) as RectTransform;
 			// SuperPunchIntervall must stay above zero here, otherwise this division has no
 			// meaningful result.
-			SuperBarMultiplicator = MyObject.sizeDelta.x / SuperPunchIntervall;
-			MyObject.sizeDelta = new Vector2 (0.0f, MyObject.sizeDelta.y);
+			SuperBarMultiplicator = SuperBarRect.sizeDelta.x / SuperPunchIntervall;
+			SuperBarRect.sizeDelta = new Vector2 (0.0f, SuperBarRect.sizeDelta.y);
 			// Perk multipliers are read once and then reset to 1, so a bought perk applies to this
 			// fight only.
 			PerkPunchDamage = PlayerPrefs.GetFloat ("PunchesPerk");
@@ -515,15 +515,15 @@ public class InputScript : MonoBehaviour {
 				}
 				ComboBarHits = 0;
 			}
-			RectTransform MyObject = ComboBar.GetComponent(typeof(RectTransform)) as RectTransform;
-			float ComboFloat = ComboBarHits;
-			float ComboFloat2 = ComboBarInterval;
+			RectTransform ComboBarRect = ComboBar.GetComponent(typeof(RectTransform)) as RectTransform;
+			float ComboHitsFloat = ComboBarHits;
+			float ComboIntervalFloat = ComboBarInterval;
 
 			// Fill fraction: hits over interval. Example: 3 of 5 gives 0.6 scale. Integer division
 			// is avoided by the float copies.
-			float ScaleXFloat = ComboFloat / ComboFloat2;
+			float ScaleXFloat = ComboHitsFloat / ComboIntervalFloat;
 
-			MyObject.localScale = new Vector3 (ScaleXFloat , ScaleXFloat, ScaleXFloat);
+			ComboBarRect.localScale = new Vector3 (ScaleXFloat , ScaleXFloat, ScaleXFloat);
 		}
 	}
 	/// <summary>
@@ -552,8 +552,8 @@ public class InputScript : MonoBehaviour {
 				}
 				SuperPunchHits = 0;
 			}
-			RectTransform MyObject = SuperPunchBar.GetComponent(typeof(RectTransform)) as RectTransform;
-			MyObject.sizeDelta = new Vector2 (SuperPunchHits * SuperBarMultiplicator, MyObject.sizeDelta.y);
+			RectTransform SuperBarRect = SuperPunchBar.GetComponent(typeof(RectTransform)) as RectTransform;
+			SuperBarRect.sizeDelta = new Vector2 (SuperPunchHits * SuperBarMultiplicator, SuperBarRect.sizeDelta.y);
 		}
 	}
 
@@ -823,14 +823,14 @@ public class InputScript : MonoBehaviour {
 	/// Arms the hand collider for a head hit. A value of 1 means the left hand and any other value
 	/// the right. It also marks this fighter as the attacker in PlayerMovement.
 	/// </summary>
-	public void HeadPunchFunc(int LeftHandBooool)
+	public void HeadPunchFunc(int LeftSideInt)
 	{
 		BodyPunchBool = false;
 		HeadPunchBool = true;
-		if (LeftHandBooool == 1) {
+		if (LeftSideInt == 1) {
 			LeftHandCollider.GetComponent<HitDetector> ().HitOnBool = true;
 		}
-		if (LeftHandBooool != 1) {
+		if (LeftSideInt != 1) {
 			RightHandCollider.GetComponent<HitDetector> ().HitOnBool = true;
 		}
 		if (Player1Bool == true) {
@@ -844,14 +844,14 @@ public class InputScript : MonoBehaviour {
 	/// <summary>
 	/// Same as HeadPunchFunc, but arms a leg collider.
 	/// </summary>
-	public void HeadLegFunc(int LeftHandBooool)
+	public void HeadLegFunc(int LeftSideInt)
 	{
 		BodyPunchBool = false;
 		HeadPunchBool = true;
-		if (LeftHandBooool == 1) {
+		if (LeftSideInt == 1) {
 			LeftLegCollider.GetComponent<HitDetector> ().HitOnBool = true;
 		}
-		if (LeftHandBooool != 1) {
+		if (LeftSideInt != 1) {
 			RightLegCollider.GetComponent<HitDetector> ().HitOnBool = true;
 		}
 		if (Player1Bool == true) {
@@ -865,14 +865,14 @@ public class InputScript : MonoBehaviour {
 	/// <summary>
 	/// Body-target version of HeadPunchFunc.
 	/// </summary>
-	public void BodyPunchFunc(int LeftHandBooool)
+	public void BodyPunchFunc(int LeftSideInt)
 	{
 		HeadPunchBool = false;
 		BodyPunchBool = true;
-		if (LeftHandBooool == 1) {
+		if (LeftSideInt == 1) {
 			LeftHandCollider.GetComponent<HitDetector> ().HitOnBool = true;
 		}
-		if (LeftHandBooool != 1) {
+		if (LeftSideInt != 1) {
 			RightHandCollider.GetComponent<HitDetector> ().HitOnBool = true;
 		}
 		if (Player1Bool == true) {
@@ -886,14 +886,14 @@ public class InputScript : MonoBehaviour {
 	/// <summary>
 	/// Body-target version using the leg colliders.
 	/// </summary>
-	public void BodyLegFunc(int LeftHandBooool)
+	public void BodyLegFunc(int LeftSideInt)
 	{
 		HeadPunchBool = false;
 		BodyPunchBool = true;
-		if (LeftHandBooool == 1) {
+		if (LeftSideInt == 1) {
 			LeftLegCollider.GetComponent<HitDetector> ().HitOnBool = true;
 		}
-		if (LeftHandBooool != 1) {
+		if (LeftSideInt != 1) {
 			RightLegCollider.GetComponent<HitDetector> ().HitOnBool = true;
 		}
 		if (Player1Bool == true) {
