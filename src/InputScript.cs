@@ -759,8 +759,8 @@ public class InputScript : MonoBehaviour {
 				print ("Incorrect RandomHit Int!");
 				break;
 			}
-				// The dispatched move may have changed the list (for example, a step back can
-				// append), so the count is checked again before removing.
+				// The dispatched move may have changed the list, so the count is checked again
+				// before removing.
 				if (AttackList.Count > 0) {
 				AttackList.RemoveAt (0);
 				}
@@ -927,7 +927,8 @@ public class InputScript : MonoBehaviour {
 	}
 	/// <summary>
 	/// Specials need more than 20 energy. The move plays at once only when free and idle; otherwise
-	/// it is queued. The computer queues it only while fewer than two moves are pending.
+	/// it is queued. The computer queues it only while fewer than two moves are pending, unless it
+	/// is locked out (CantAttackBool), when it always queues.
 	/// </summary>
 	public void SuperJab()
 	{
@@ -1652,7 +1653,7 @@ public class InputScript : MonoBehaviour {
 		
 					AttackAgainBool = false;
 					PlayerAnim.SetInteger ("Attack", 33);
-					// Holds the opponent's combo for 0.45 s.
+					// Holds the opponent's combo for 0.8 s: its timer runs on from 0.45 to 1.25.
 					OtherPlayer.GetComponent<AI> ().ComboDoneBool = true;
 					OtherPlayer.GetComponent<AI> ().ComboDoneTimer = 0.45f;
 				} else if (!AIBool) {
@@ -2855,8 +2856,8 @@ public class InputScript : MonoBehaviour {
 						FrontHitBlood.SetActive (true);
 						FrontHitBlood.GetComponent<Animator> ().Play ("Drops");
 					}
-					// OnceBool makes only the first matching reaction in this hit count toward the
-					// totals.
+					// OnceBool makes only the first matching reaction of a special or heavy kick count
+					// as a kick; any further one counts as a punch.
 					if (SuperPunchActivBool == true && OnceBool == false || HeavyKickActivBool == true && OnceBool == false) {
 						TotalKicks++;
 						OnceBool = true;
