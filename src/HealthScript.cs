@@ -43,8 +43,8 @@ public class HealthScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// hitType tells where the hit came from (1-6 head, 5 body or block); life stays within
-	/// 0..StartLife either way.
+	/// hitType tells where the hit came from (1-4 and 6 head, 5 body or block, 0 a power-up);
+	/// life stays within 0..StartLife either way.
 	/// </summary>
 	public void GetLife (float amount, int hitType)
 	{
