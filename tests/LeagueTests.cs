@@ -205,8 +205,8 @@ public class LeagueTests
 		Do("click League StartNewLeague", "click League LeagueStartedFirstTime", "click League StartFight");
 		string enemy = PlayerPrefs.GetString("LeagueEnemy");
 		Get<AI>("Player2").enabled = false;
-		HealthScript life = Get<HealthScript>("Player2");
-		for (int i = 0; i < 300 && life.life > 0; i++) Do("key q", "wait 0.1");
+		HealthScript health = Get<HealthScript>("Player2");
+		for (int i = 0; i < 300 && health.life > 0; i++) Do("key q", "wait 0.1");
 		for (int i = 0; i < 60 * 60 && !Find("WinBoard").activeSelf; i++) Engine.Step();
 		Engine.Step();
 		Assert.Equal("WINNER", Text("VictoryLoose"));

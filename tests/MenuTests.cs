@@ -182,7 +182,7 @@ public class MenuTests
 		{
 			store + "com.GarmeTia.KickboxingRoadToChampionP",
 			store + "com.GarmeTia.KickboxingRoadToChampionF",
-			store + "com.GarmeTia.UrbanSoccerChallenge", // as the script has it: see the report
+			store + "com.GarmeTia.UrbanSoccerChallenge", // as Links.BoxingProLink has it
 			store + "com.ObveFen.BoxingRoadToChampion",
 			store + "com.GarmeTia.MuayThaiFightingOrigins",
 		}, output.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.StartsWith("OpenURL")));
