@@ -8,7 +8,7 @@ using UnityEngine.UI;
 using Xunit;
 using static TestGame;
 
-/// <summary>The menu's jobs, through the scripts as the menu scene joins them.</summary>
+/// <summary>The menus as the menu scene joins their scripts: pause, store links, pro intro, promo banner, gold, ads, the progress server.</summary>
 public class MenuTests
 {
 	static string DeviceId()
