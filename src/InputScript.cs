@@ -2856,8 +2856,8 @@ public class InputScript : MonoBehaviour {
 						FrontHitBlood.SetActive (true);
 						FrontHitBlood.GetComponent<Animator> ().Play ("Drops");
 					}
-					// OnceBool makes only the first matching reaction of a special or heavy kick count
-					// as a kick; any further one counts as a punch.
+					// OnceBool makes only the first matching reaction of a special or heavy kick
+					// count as a kick; any further one counts as a punch.
 					if (SuperPunchActivBool == true && OnceBool == false || HeavyKickActivBool == true && OnceBool == false) {
 						TotalKicks++;
 						OnceBool = true;

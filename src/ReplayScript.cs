@@ -31,8 +31,8 @@ public class ReplayScript : MonoBehaviour {
 
     /// <summary>
     /// Entry point when a fight ends. It stops touch control, clears both block chances so the
-    /// replayed hit lands, and starts the replay sequence. The stored Player2WinsBool is false when
-    /// player 1 won.
+    /// replayed hit lands, and starts the replay sequence. The stored Player2WinsBool is false
+    /// when player 1 won.
     /// </summary>
     public void FirsCamStart(bool Player2Wins) 
 	{
@@ -53,7 +53,8 @@ public class ReplayScript : MonoBehaviour {
         StartCoroutine(StartFirstCam());
 
         // Set after the coroutine starts. This is fine because the coroutine waits 2.5 s before
-        // any camera is activated.
+        // any camera is activated. ReplayCams' Player1WinsBool, despite its name, takes the same
+        // value: true when player 2 won.
         ReplayCam1.GetComponent<ReplayCams>().Player1WinsBool = Player2WinsBool;
         ReplayCam2.GetComponent<ReplayCams>().Player1WinsBool = Player2WinsBool;
         ReplayCam3.GetComponent<ReplayCams>().Player1WinsBool = Player2WinsBool;
